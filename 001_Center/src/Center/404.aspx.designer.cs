@@ -1,0 +1,7 @@
+namespace Center
+{
+    public partial class _404
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

@@ -1,0 +1,37 @@
+using System;
+using MyGlobal.FW.Cryptage;
+
+namespace Center.Classes.Helper
+{
+    /// <summary>Classe utilitaire pour les tokens.</summary>
+    /// <exclude />
+    public static class TokenHelper
+    {
+        /// <summary>Crypter un token.</summary>
+        /// <param name="token">Token de l'utilisateur.</param>
+        /// <returns>Un token crypté.</returns>
+        public static string CrypterToken(Token token)
+        {
+            string result = "";
+            result = MyDES.Crypter(DateTime.Now + "?" + token.Projet + "?" + token.User);
+            result = result.Replace('/', '_');
+            result = result.Replace('+', '-');
+            result = result.Replace('=', '|');
+
+            return result;
+        }
+
+        /// <summary>Décrypter un token.</summary>
+        /// <param name="token">Token à décrypter.</param>
+        /// <returns>Le token décrypté.</returns>
+        public static Token DecrypterToken(string token)
+        {
+            token = token.Replace('_', '/');
+            token = token.Replace('-', '+');
+            token = token.Replace('|', '=');
+            string str = MyGlobal.FW.Cryptage.MyDES.DeCrypter(token);
+            string[] strArray = str.Split(new char[] { '?' }, 3);
+            return new Token(strArray[1], strArray[2]);
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Web;
+using System.Windows.Media;
+using MyBuilder.Wrapper;
+using MyBuilder.Wrapper.BI.Interface;
+using MyExcelEPPlus.FW.Classes;
+using MyGlobal.FW.Classes;
+using MyReportDotNet;
+using MyTableur.FW.Classes;
+using Newtonsoft.Json;
+using Drawing = System.Windows.Media.Color;
+
+namespace Center.Classes.MyReportDotNet
+{
+    public partial class MyTableau : ITableau
+    {
+        /// <summary>
+        /// Yields every value of the record in the cell at (x, y), in index order.
+        /// </summary>
+        public IEnumerable<string> EnumCellString(int x, int y)
+        {
+            checked
+            {
+                // A missing cell or a cell without a record yields exactly one empty string, so
+                // callers always get at least one item.
+                if (this.mrTableau.get_Cellule(x, y) != null)
+                {
+                    if (this.mrTableau.get_Cellule(x, y).mrEnregistrement != null)
+                    {
+                        // Taille is re-read each iteration, and the cell is fetched again at every
+                        // step.
+                        for (int z = 0; z < this.mrTableau.get_Cellule(x, y).mrEnregistrement.Taille(); z = unchecked(z + 1))
+                        {
+                            yield return this.mrTableau.get_Cellule(x, y).mrEnregistrement.get_Valeur(z);
+                        }
+                    }
+                    else
+                    {
+                        yield return string.Empty;
+                    }
+                }
+                else
+                {
+                    yield return string.Empty;
+                }
+                yield break;
+            }
+        }
+    }
+}
