@@ -2139,7 +2139,9 @@ namespace MyGlobal
 
        public static string rs_Reporting => GetRessource("Reporting", StringResources.GetCulture());
 
-       public static string rs_ReportingInconnu => GetRessource("ReportingInconnu", StringResources.GetCulture());
+       public static string rs_ReportingInexistant => GetRessource("ReportingInexistant", StringResources.GetCulture());
+
+      public static string rs_ReportingInconnu => GetRessource("ReportingInconnu", StringResources.GetCulture());
 
        public static string rs_Reportings => GetRessource("Reportings", StringResources.GetCulture());
 
@@ -2169,7 +2171,9 @@ namespace MyGlobal
 
        public static string rs_SansAjout => GetRessource("SansAjout", StringResources.GetCulture());
 
-       public static string rs_SansDoublon => GetRessource("SansDoublon", StringResources.GetCulture());
+       public static string rs_Ducplicate => GetRessource("Ducplicate", StringResources.GetCulture());
+
+      public static string rs_SansDoublon => GetRessource("SansDoublon", StringResources.GetCulture());
 
        public static string rs_SansDoublons => GetRessource("SansDoublons", StringResources.GetCulture());
 
