@@ -1,3 +1,4 @@
+using DisplayMode = Center.Classes.MyReportDotNet.EnumTypeReport;
 using System;
 using MyGlobal.Annexe;
 

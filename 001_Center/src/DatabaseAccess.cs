@@ -5,6 +5,7 @@ using MyGlobal;
 using MyGlobal.FW.Cryptage;
 using MyGlobal.FW.MyEditeur.MyEnum;
 using MyGlobal.MyEditeur;
+using DatabaseConnection = DbConnector<Mono.Data.Sqlite.SqliteConnection, Mono.Data.Sqlite.SqliteCommand>;
 
 internal sealed class DatabaseAccess : WebServiceProxy
 {

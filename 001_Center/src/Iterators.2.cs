@@ -6,9 +6,9 @@ using Center.Classes.MyReportDotNet;
 /// Each method lazily walks a report-engine list by index and yields one typed value per item, in
 /// list order; nothing runs until the sequence is enumerated.
 /// </summary>
-internal static class Iterators
+internal static partial class Iterators
 {
-    public static IEnumerable<int> TmrList1ToListTaille(mrComponent.TmrList aTableau)
+    public static IEnumerable<int> TmrList1ToListTaille(mrTaille.TmrTailleList aTableau)
     {
         // Count is read on every pass, so items added or removed during enumeration change how
         // many are yielded.
@@ -19,24 +19,23 @@ internal static class Iterators
         yield break;
     }
 
-    public static IEnumerable<MyTableau> TooGlobl_TableauToList(MyTableau[] aTableau)
+    public static IEnumerable<MyTableau> TooGlobl_TableauToList(mrMoteurDimension.TmrTableauSimple[] aTableau)
     {
         for (int i = 0; i < aTableau.Length; i = unchecked(i + 1))
         {
-            // Each element is wrapped in a new MyTableau with false as the second argument rather
-            // than yielded as it stands.
+            // Each table is wrapped in a new MyTableau, with false: not a header table.
             yield return new MyTableau(aTableau[i], false);
         }
         yield break;
     }
 
-    public static IEnumerable<MyEnregistrement> TooGlobl_TableauToList(List<MyEnregistrement> aTableau)
+    public static IEnumerable<MyEnregistrement> TooGlobl_TableauToList(mrMoteurDimension.TmrEnregistrementList aTableau)
     {
         int i = 0;
         while (i < aTableau.Count)
         {
-            // The record gets its position and the whole list, not the element, so the i-th result
-            // refers to index i of aTableau.
+            // The record gets its position and the whole list, so the i-th result refers to index i
+            // of aTableau.
             yield return new MyEnregistrement(i, aTableau);
             // Unlike the other loops this increment is checked, so passing int.MaxValue throws
             // OverflowException instead of wrapping.
@@ -45,7 +44,7 @@ internal static class Iterators
         yield break;
     }
 
-    public static IEnumerable<TableItem> TmrList1ToListGP(mrComponent.TmrList aTableau)
+    public static IEnumerable<TableItem> TmrList1ToListGP(mrChampReport.TmrChampReportList aTableau)
     {
         for (int i = 0; i < aTableau.Count; i = unchecked(i + 1))
         {
@@ -54,7 +53,7 @@ internal static class Iterators
         yield break;
     }
 
-    public static IEnumerable<int> TListToListIndex(Borland.Vcl.TList aTableau)
+    public static IEnumerable<int> TListToListIndex(mrMoteurDimension.TmrIndexList aTableau)
     {
         for (int i = 0; i < aTableau.Count; i = unchecked(i + 1))
         {
@@ -63,7 +62,7 @@ internal static class Iterators
         yield break;
     }
 
-    public static IEnumerable<string> TmrList1ToListHtml(mrComponent.TmrList aTableau)
+    public static IEnumerable<string> TmrList1ToListHtml(mrCouleur.TmrCouleurList aTableau)
     {
         for (int i = 0; i < aTableau.Count; i = unchecked(i + 1))
         {
@@ -72,13 +71,11 @@ internal static class Iterators
         yield break;
     }
 
-    public static IEnumerable<MyClasseur> TmrList1ToListMyClasseur(mrComponent.TmrList aTableau)
+    public static IEnumerable<MyClasseur> TmrList1ToListMyClasseur(mrReporting.TmrReportingList aTableau, MyProjet project)
     {
         for (int i = 0; i < aTableau.Count; i = unchecked(i + 1))
         {
-            // The label uses the item's own mrLangue, while the description is looked up by
-            // GetIdLangue; both come from the same item.
-            yield return new MyClasseur(aTableau.get_Items(i).Nom, aTableau.get_Items(i).NomDossier, aTableau.get_Items(i).Proprietaire, aTableau.get_Items(i).GetLibelle(aTableau.get_Items(i).mrLangue), aTableau.get_Items(i).DescriptionList.get_Values(aTableau.get_Items(i).GetIdLangue()), aTableau.get_Items(i).ErreurChargement);
+            yield return new MyClasseur(aTableau.get_Items(i), project);
         }
         yield break;
     }
@@ -93,18 +90,18 @@ internal static class Iterators
         yield break;
     }
 
-    public static IEnumerable<MyFusion> TListToListMyFusion(Borland.Vcl.TList aTableau)
+    public static IEnumerable<MyFusion> TListToListMyFusion(mrFusion.TmrFusionList aTableau)
     {
         for (int i = 0; i < aTableau.Count; i = unchecked(i + 1))
         {
-            // Only the four bounds are copied; arguments go first column, first line, last column,
-            // last line.
-            yield return new MyFusion(aTableau.get_Items(i).PremiereColonne, aTableau.get_Items(i).PremiereLigne, aTableau.get_Items(i).DerniereColonne, aTableau.get_Items(i).DerniereLigne);
+            // Only the four bounds are copied, in the order of the MyFusion constructor: first
+            // line, first column, last line, last column.
+            yield return new MyFusion(aTableau.get_Items(i).PremiereLigne, aTableau.get_Items(i).PremiereColonne, aTableau.get_Items(i).DerniereLigne, aTableau.get_Items(i).DerniereColonne);
         }
         yield break;
     }
 
-    public static IEnumerable<MyPage> TmrList1ToListMyPage(mrComponent.TmrList aTableau)
+    public static IEnumerable<MyPage> TmrList1ToListMyPage(mrPage.TmrPageList aTableau)
     {
         for (int i = 0; i < aTableau.Count; i = unchecked(i + 1))
         {
@@ -114,7 +111,7 @@ internal static class Iterators
         yield break;
     }
 
-    public static IEnumerable<MyReport_> TmrList1ToListMyReport(mrComponent.TmrList aTableau)
+    public static IEnumerable<MyReport_> TmrList1ToListMyReport(mrReport.TmrReportList aTableau)
     {
         for (int i = 0; i < aTableau.Count; i = unchecked(i + 1))
         {

@@ -6,37 +6,37 @@ internal static partial class Iterators {
     /// This is the only overload that also carries the owning project into its iterator.
     /// </summary>
     internal static System.Collections.Generic.IEnumerable<Center.Classes.MyReportDotNet.MyClasseur> AsEnumerable(this mrReporting.TmrReportingList source, Center.Classes.MyReportDotNet.MyProjet myProjet) {
-        return new Iterators.ClasseurIterator(-2){source = source, project = myProjet};
+        return TmrList1ToListMyClasseur(source, myProjet);
     }
     internal static System.Collections.Generic.IEnumerable<Center.Classes.MyReportDotNet.MyPage> AsEnumerable(this mrPage.TmrPageList source) {
-        return new Iterators.PageIterator(-2){source = source};
+        return TmrList1ToListMyPage(source);
     }
     internal static System.Collections.Generic.IEnumerable<Center.Classes.MyReportDotNet.MyReport_> AsEnumerable(this mrReport.TmrReportList source) {
-        return new Iterators.ReportIterator(-2){source = source};
+        return TmrList1ToListMyReport(source);
     }
     internal static System.Collections.Generic.IEnumerable<Center.Classes.MyReportDotNet.MyTableau> AsEnumerable(this mrMoteurDimension.TmrTableauSimple[] source) {
-        return new Iterators.TableauIterator(-2){source = source};
+        return TooGlobl_TableauToList(source);
     }
-    internal static System.Collections.Generic.IEnumerable<ListItem> AsEnumerable(this mrChampReport.TmrChampReportList source) {
-        return new Iterators.ListItemIterator(-2){source = source};
+    internal static System.Collections.Generic.IEnumerable<TableItem> AsEnumerable(this mrChampReport.TmrChampReportList source) {
+        return TmrList1ToListGP(source);
     }
     internal static System.Collections.Generic.IEnumerable<string> AsEnumerable(this mrCouleur.TmrCouleurList source) {
-        return new Iterators.HtmlIterator(-2){source = source};
+        return TmrList1ToListHtml(source);
     }
     internal static System.Collections.Generic.IEnumerable<Center.Classes.MyReportDotNet.MyFusion> AsEnumerable(this mrFusion.TmrFusionList source) {
-        return new Iterators.FusionIterator(-2){source = source};
+        return TListToListMyFusion(source);
     }
     internal static System.Collections.Generic.IEnumerable<int> AsEnumerable(this mrTaille.TmrTailleList source) {
-        return new Iterators.SizeIterator(-2){source = source};
+        return TmrList1ToListTaille(source);
     }
     internal static System.Collections.Generic.IEnumerable<Center.Classes.MyReportDotNet.MyEnregistrement> AsEnumerable(this mrMoteurDimension.TmrEnregistrementList source) {
-        return new Iterators.RecordIterator(-2){source = source};
+        return TooGlobl_TableauToList(source);
     }
     internal static System.Collections.Generic.IEnumerable<int> AsEnumerable(this mrMoteurDimension.TmrIndexList source) {
-        return new Iterators.IndexIterator(-2){source = source};
+        return TListToListIndex(source);
     }
     internal static System.Collections.Generic.IEnumerable<string> AsEnumerable(this Borland.Vcl.TStringList source) {
-        return new Iterators.StringsIterator(-2){source = source};
+        return TooGlobl_TmrList1ToListString(source);
     }
     /// <summary>
     /// The &amp;&amp; operator evaluates IsChecked first, so unchecked fields are never cast. A

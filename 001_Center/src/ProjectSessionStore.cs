@@ -24,26 +24,26 @@ internal static class ProjectSessionStore
         return cacheKey;
     }
 
-    internal static void StoreProjet(HttpContext context, MyProjet projet, string key)
+    internal static void SaveToAppSession(HttpContext context, MyProjet projet, string key)
     {
         // Cache.Add keeps any entry already under the same key, so storing again does not replace
         // it; remove first to update. Sliding expiry of 30 days.
         context.Cache.Add(ProjectSessionStore.BuildKey(key), projet, null, System.Web.Caching.Cache.NoAbsoluteExpiration, new TimeSpan(30, 0, 0, 0), CacheItemPriority.AboveNormal, null);
     }
 
-    internal static void StoreProjetDaily(HttpContext context, MyProjet projet, string color)
+    internal static void SaveToCenterAppSession(HttpContext context, MyProjet projet, string color)
     {
         // Sliding expiry of one day per project and colour pair.
         context.Cache.Add(ProjectSessionStore.BuildColorKey(projet.GetProjectName(), color), projet, null, System.Web.Caching.Cache.NoAbsoluteExpiration, new TimeSpan(1, 0, 0, 0), CacheItemPriority.AboveNormal, null);
     }
 
-    internal static MyProjet GetProjet(HttpContext context, string key)
+    internal static MyProjet GetFromCenterAppSession(HttpContext context, string key)
     {
         MyProjet projet = (context.Cache[ProjectSessionStore.BuildKey(key)] != null) ? (MyProjet)context.Cache[ProjectSessionStore.BuildKey(key)] : null;
         return projet;
     }
 
-    internal static MyProjet GetProjetByPair(HttpContext context, string projectName, string color)
+    internal static MyProjet GetFromCenterAppSession(HttpContext context, string projectName, string color)
     {
         MyProjet projet = (context.Cache[ProjectSessionStore.BuildColorKey(projectName, color)] != null) ? (MyProjet)context.Cache[ProjectSessionStore.BuildColorKey(projectName, color)] : null;
         return projet;
@@ -52,7 +52,7 @@ internal static class ProjectSessionStore
     /// <summary>
     /// Needs a current request, because HttpContext.Current is null outside one.
     /// </summary>
-    internal static bool IsCached(string key)
+    internal static bool Contains(string key)
     {
         bool cached = HttpContext.Current.Cache[ProjectSessionStore.BuildKey(key)] != null;
         return cached;
@@ -61,7 +61,7 @@ internal static class ProjectSessionStore
     /// <summary>
     /// Also needs a current request. A missing key is simply skipped.
     /// </summary>
-    internal static void RemoveCached(string key)
+    internal static void Remove(string key)
     {
         if (HttpContext.Current.Cache[ProjectSessionStore.BuildKey(key)] != null)
         {
@@ -75,18 +75,18 @@ internal static class ProjectSessionStore
         return cacheKey;
     }
 
-    internal static MyProjet GetProjetByKey(HttpContext context, string projectName)
+    internal static MyProjet GetCenterSystemVersionCourante(HttpContext context, string projectName)
     {
         MyProjet projet = (context.Cache[ProjectSessionStore.BuildPrefixKey(projectName)] != null) ? (MyProjet)context.Cache[ProjectSessionStore.BuildPrefixKey(projectName)] : null;
         return projet;
     }
 
-    internal static void StoreProjet(HttpContext context, MyProjet projet)
+    internal static void SetCenterSystemVersionCourante(HttpContext context, MyProjet projet)
     {
         context.Cache.Add(ProjectSessionStore.BuildPrefixKey(projet.GetProjectName()), projet, null, System.Web.Caching.Cache.NoAbsoluteExpiration, new TimeSpan(30, 0, 0, 0), CacheItemPriority.AboveNormal, null);
     }
 
-    public static void RemoveCacheEntriesByPrefix(HttpContext context, string projectName)
+    public static void Remove(HttpContext context, string projectName)
     {
         string prefix = ProjectSessionStore.BuildPrefixKey(projectName);
         // Keys are copied to a list first, so the cache is not changed while it is being

@@ -21,19 +21,19 @@ internal static class RemoteReportService
     internal static String ResolveProjectId(String guid, String projectName, out Boolean hasError, out String errorMessage)
     {
         WebServiceProxy text = ConnectionFactory.bdr(HttpContext.Current.Server.MapPath(StringTable.aqn(503619992)) + StringTable.aqn(503626720));
-        if (!text.__n5f8c60741e1550f8b69e0b4f(out errorMessage))
+        if (!text.CanConnect(out errorMessage))
         {
             hasError = true;
             return String.Empty;
         }
 
-        if (!text.__n5f8c60741e1550f8b69e0b4f(guid, out errorMessage))
+        if (!text.CheckGuid(guid, out errorMessage))
         {
             hasError = true;
             return String.Empty;
         }
 
-        return text.__n5f8c60741e1550f8b69e0b4f(projectName, out hasError, out errorMessage);
+        return text.GetOrCreateGuid(projectName, out hasError, out errorMessage);
     }
 
     internal static String LoginWithGuid(String guid, String projectName)
@@ -43,7 +43,7 @@ internal static class RemoteReportService
         String text2;
         try
         {
-            text2 = proxy.__n5f8c60741e1550f8b69e0b4f(guid, out String text3);
+            text2 = proxy.GetGuidForLogin(guid, out String text3);
             if (String.IsNullOrEmpty(text2))
             {
                 LogAccess(text, String.Empty, projectName, String.Empty, String.Empty, false, ReportStatus.IncorrectGuidLogin);
@@ -100,7 +100,7 @@ internal static class RemoteReportService
         String text2;
         try
         {
-            text2 = proxy.__n5f8c60741e1550f8b69e0b4f(guid, out String text3);
+            text2 = proxy.GetGuidForLogin(guid, out String text3);
             if (String.IsNullOrEmpty(text2))
             {
                 LogAccess(text, String.Empty, projectName, reportName, userAttributes, false, ReportStatus.IncorrectGuidLogin);
@@ -326,7 +326,7 @@ internal static class RemoteReportService
                     text = String.Empty;
                     break;
             }
-            proxy.__n5f8c60741e1550f8b69e0b4f(login, projectName, reportName, userAttributes, success, text);
+            proxy.SaveRecord(login, projectName, reportName, userAttributes, success, text);
         }
         finally
         {
@@ -340,7 +340,7 @@ internal static class RemoteReportService
         WebServiceProxy item = ConnectionFactory.bdr(GetDatabasePath());
         try
         {
-            return new RetourAvecErreur<String>(item.__nc0843cb4ab500f2add779ac7(), true, null);
+            return new RetourAvecErreur<String>(item.GetSecondaryKey(), true, null);
         }
         catch (Exception)
         {
@@ -355,7 +355,7 @@ internal static class RemoteReportService
         WebServiceProxy item = ConnectionFactory.bdr(GetDatabasePath());
         try
         {
-            return new RetourAvecErreur<String>(item.__nf2004add50c686c46e697140(), true, null);
+            return new RetourAvecErreur<String>(item.GetPrimaryKey(), true, null);
         }
         catch (Exception)
         {

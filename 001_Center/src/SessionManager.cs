@@ -2,6 +2,37 @@ using System.Collections.Generic;
 using System.Linq;
 
 internal static class SessionManager {
+    internal const string IDPROJET_COOKIE = "IdProjet";
+    internal const string AUTH_PRODUCT_COOKIE = "CenterProduit";
+    internal const string USER_COOKIE = "Utilisateur";
+    internal const string IDPROJET_QUERYSTRING = MyGlobal.Constantes.QUERY_PROJET_ID;
+
+    /// <summary>
+    /// Keeps the product cookie for the next visit. With a project id, records it in the session;
+    /// with deconnecter, signs the user out of the session and sends the request to the login page.
+    /// Without a request (end of a session) there is nothing to do.
+    /// </summary>
+    static internal void GarderCookie(System.Web.HttpContext Context, string IdProjet, bool Deconnecter){
+        if(Context==null){
+            return;
+        }
+        if(IdProjet!=null && Context.Session!=null){
+            Context.Session[IDPROJET_COOKIE]=IdProjet;
+        }
+        if(Deconnecter){
+            System.Web.Security.FormsAuthentication.SignOut();
+            Context.Session?.Abandon();
+            Context.Response.Redirect(System.Web.Security.FormsAuthentication.LoginUrl, true);
+        }
+    }
+
+    /// <summary>True when the login is one of the named logins of an activated named-access licence.</summary>
+    static internal bool SiAuthentificationNominative(string Login){
+        var VerrouNomme=new Center.Classes.Serialisation.Classe.VerrouNomme(Center.Classes.Serialisation.MyEnum.EnumProduitCenter.AccesNomme);
+        VerrouNomme.CheckLicense();
+        return VerrouNomme.NeedsActivation() && VerrouNomme.Logins.Contains(Login);
+    }
+
     static int Nbr=0;
     static readonly object AcquisicationVerrou=new object();
     static readonly object AcquisicationVerrouLogin=new object();

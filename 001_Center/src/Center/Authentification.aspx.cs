@@ -146,7 +146,7 @@ namespace Center
                     // charger l'utilisateur correspondant
                     TmrUtilisateur login = myProjet.FindUser(myProjet.GetUserName());
                     TmrUtilisateurList users = myProjet.GetUserList();
-                    if (login != null && UtilisateurHelper.VerifierMotDePasse(users, login, LoginUser.Password))
+                    if (login != null && PasswordValidator.CheckPassword(users, login, LoginUser.Password))
                     {
                         // vérifier que l'on est pas connecté en groupe
                         if (login.IsGroupe)

@@ -50,8 +50,8 @@ namespace Center
 				// through the ticket passed in the query string.
 				System.Web.HttpContext.Current.Cache[Guid] = lastErrorWrapper;
 				errorInfo = string.Format("Message : {0}{1}StackTrace : {2}{1}", lastErrorWrapper.Message,
-																		lastErrorWrapper.StackTrace,
-																		Environment.NewLine);
+																		Environment.NewLine,
+																		lastErrorWrapper.StackTrace);
 				var innerException = lastErrorWrapper.InnerException;
 				int i=1;
 				while(innerException != null)
@@ -60,8 +60,8 @@ namespace Center
 					                           Environment.NewLine, 
 					                           innerException.Source,
 											   innerException.Message,
-											   innerException.StackTrace,
-					                           i++);
+					                           i++,
+											   innerException.StackTrace);
 				   	innerException = innerException.InnerException;
 				}
 			}

@@ -1,3 +1,4 @@
+using DisplayMode = Center.Classes.MyReportDotNet.EnumTypeReport;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;

@@ -13,6 +13,20 @@ namespace Center.Classes
     /// </summary>
     public sealed class Parametrage
     {
+        /// <summary>The folder of the users' documents and of the site's own images.</summary>
+        public const string CheminRepository = "~/Repository";
+
+        /// <summary>The logo, under CheminRepository.</summary>
+        public const string NameLogo = "/Images/logo.png";
+
+        /// <summary>The folder of the banner and page images chosen in the settings, under CheminRepository.</summary>
+        public const string CheminImagesPersonnaliseesSite = "/Images/";
+
+        public const string CheminImagesSite = "~/Repository/Images/";
+
+        /// <summary>A file that a diffusion folder may hold and that is not a document.</summary>
+        public const string FichierDiffusionCache = "Thumbs.db";
+
         private static readonly object LockSauver = new object();
         private static readonly object LockCustomCss = new object();
 

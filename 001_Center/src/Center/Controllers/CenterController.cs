@@ -57,7 +57,7 @@ namespace Center.Controllers
                 if (!string.IsNullOrEmpty(m_cReporting.Dossier))
                 {
                     //les reportings dans les dossiers
-                    var m_cDossier = m_lListeReportings.OfType<DossierREST>().FirstOrDefault(d => d.DisplayName == m_cReporting.Dossier);
+                    var m_cDossier = m_lListeReportings.OfType<DossierREST>().FirstOrDefault(d => d.Nom == m_cReporting.Dossier);
                     if (m_cDossier == null)
                     {
                         m_cDossier = new DossierREST(m_cReporting.Dossier);

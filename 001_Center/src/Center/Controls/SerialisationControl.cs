@@ -479,7 +479,7 @@ namespace Center.Controls
           }
         }
 
-        char? charProduit = Profil.GetLetterProductFromTest(o => o.Value == DesactivationAutosource[i].ProduitIdAsString);
+        char? charProduit = Profil.GetLetterProductFromTest(o => o.Value == DesactivationAutosource[i].LabelProduit);
         // An unknown product letter falls back to 'a'. Two entries resolving to the same letter
         // make Add throw.
         cleDecryptees.Add(charProduit == null ? 'a' : charProduit.Value, DesactivationAutosource[i].CleDesactivation);
@@ -657,7 +657,7 @@ namespace Center.Controls
         texte = texte + StringTable.aqn(503625778) + Traduction.rs_ModeLocatif;
       }
 
-      texte = texte + StringTable.aqn(503622688) + SessionManager.rj() + StringTable.aqn(503637210);
+      texte = texte + StringTable.aqn(503622688) + SessionManager.GetSessionCount() + StringTable.aqn(503637210);
       return texte;
     }
 

@@ -1,4 +1,3 @@
-using MyGlobal.FW.MyConverter.Unites;
 using MyTableur.FW;
 using System;
 using MyTableur.FW.Interface;

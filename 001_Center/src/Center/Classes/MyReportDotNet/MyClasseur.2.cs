@@ -1,12 +1,8 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Security.Principal;
 using System.Web;
-using MyGlobal.FW.Classes;
-using MyGlobal.FW.Classes.MyReportDotNet;
-using MyGlobal.FW.Classes.MyReportDotNet.MyMDICloud;
-using MyReportDotNet;
-using MyTableur.FW.Classes;
 
 namespace Center.Classes.MyReportDotNet
 {
@@ -27,6 +23,38 @@ namespace Center.Classes.MyReportDotNet
                 }
                 yield break;
             }
+        }
+
+        /// <summary>The first page of the loaded workbook, or null when it has none.</summary>
+        private MyPage PremierePage()
+        {
+            return this.GetPages().FirstOrDefault();
+        }
+
+        private IEnumerable<MyPage> AutresPages()
+        {
+            return this.GetPages().Skip(1);
+        }
+
+        /// <summary>The reports of all the pages, in page order: the same instances as the pages hold.</summary>
+        private void LoadReports(mrReporting.TmrReporting e)
+        {
+            this.SetReports(this.GetPages().SelectMany(p => p.GetReports()).ToList());
+        }
+
+        /// <summary>Enumerates the pages of the loaded workbook.</summary>
+        private sealed class ClasseurPageIterator : IEnumerable<MyPage>
+        {
+            private readonly MyClasseur classeur;
+
+            internal ClasseurPageIterator(int state, MyClasseur classeur)
+            {
+                this.classeur = classeur;
+            }
+
+            public IEnumerator<MyPage> GetEnumerator() => this.classeur.GetPages().GetEnumerator();
+
+            IEnumerator IEnumerable.GetEnumerator() => this.GetEnumerator();
         }
     }
 }

@@ -215,7 +215,7 @@ namespace Center.Classes.MyReportDotNet
 				    var myUrl = HttpContext.Current.Request.Url.GetLeftPart(UriPartial.Authority);
 				    // The project name and workbook name are encoded into the query string of the
 				    // embedded page.
-				    string queryString = EmbeddedTokenEncoder.qw(new EmbeddedTokenData(this.project.GetProjectName(), this.Name, "EMBEDDED","EMBEDDEDDIFUL"));
+				    string queryString = EmbeddedTokenEncoder.Encode(new EmbeddedTokenData(this.project.GetProjectName(), this.Name, "EMBEDDED","EMBEDDEDDIFUL"));
 				    
 				    this.embeddedCode = string.Format("<iframe src=\"{0}/Center.web/EmbeddedClasseur.aspx?{1}\" frameBorder=\"0\"> <p> Your browser does not support iframes. </p> </iframe>", myUrl, queryString);
 				}
@@ -394,7 +394,7 @@ namespace Center.Classes.MyReportDotNet
 				this.SetAutoRefresh(this.reporting.IsActualisationAuto);
 				this.SetReportBordersHidden(this.reporting.IsMasquerBorduresReports);
 				this.SetCssHtml(this.reporting.FeuilleStyleCSSHTML());
-				this.SetPages(Iterators.ang(this.reporting.mrPageList).ToList());
+				this.SetPages(Iterators.AsEnumerable(this.reporting.mrPageList).ToList());
 				this.LoadReports(this.reporting);
 				// The flag is set last, after pages and reports are in place. An exception earlier
 				// in the block leaves it unchanged.

@@ -30,3 +30,20 @@ namespace Center.Classes.MyReportDotNet
         }
     }
 }
+
+namespace Center.Classes.MyReportDotNet
+{
+    /// <summary>Two merged ranges are equal when their four bounds are.</summary>
+    internal sealed class EqualityCompararerFusion : System.Collections.Generic.IEqualityComparer<MyFusion>
+    {
+        public bool Equals(MyFusion x, MyFusion y)
+        {
+            return x.rowStart == y.rowStart && x.columnStart == y.columnStart && x.rowEnd == y.rowEnd && x.columnEnd == y.columnEnd;
+        }
+
+        public int GetHashCode(MyFusion obj)
+        {
+            return ((obj.rowStart * 397 ^ obj.columnStart) * 397 ^ obj.rowEnd) * 397 ^ obj.columnEnd;
+        }
+    }
+}

@@ -51,23 +51,22 @@ namespace Center.Classes.MyReportDotNet
             // -1 stands for the header section. For example, section 3 gives "PAGE3" and -1 gives
             // "PAGEENTETE".
             m_NomPrecedentCell = "PAGE" + (indexSection == -1 ? "ENTETE" : indexSection.ToString());
-            // Cast throws InvalidCastException if any element is not a MyReport_.
-            m_Reports = page.mrReportList.Cast<MyReport_>().ToList();
+            m_Reports = page.mrReportList.AsEnumerable().ToList();
             // Duplicate merged ranges are dropped using EqualityCompararerFusion; the first of
             // each group of equal ranges is kept, in order.
-            m_ListeFusion = page.mrFusionList.Cast<MyFusion>().Distinct(new EqualityCompararerFusion()).ToList();
+            m_ListeFusion = page.mrFusionList.AsEnumerable().Distinct(new EqualityCompararerFusion()).ToList();
             m_NombreLigne = page.NombreLigne;
             m_NombreColonne = page.NombreColonne;
             m_Visible = page.IsVisible;
             // A page flagged visible stays visible only if at least one of its reports holds a
             // chart. With no reports, Any is false, so the page is hidden.
             if (m_Visible)
-                m_Visible = m_Reports.Any(_ => _.mrMatriceCellule.mrHasGraphique);
+                m_Visible = m_Reports.Any(_ => _.GetReport().mrMatriceCellule.mrHasGraphique);
             m_CentPourcent = page.IsCentPourcent;
             // Row and column sizes are copied as given. Nothing checks their count against
             // NombreLigne or NombreColonne.
-            m_TailleLigne = page.mrTailleLigneList.Cast<int>().ToList();
-            m_TailleColonne = page.mrTailleColonneList.Cast<int>().ToList();
+            m_TailleLigne = page.mrTailleLigneList.AsEnumerable().ToList();
+            m_TailleColonne = page.mrTailleColonneList.AsEnumerable().ToList();
             m_CouleurFondHTML = page.CouleurFondHTML;
             m_ImageFond = page.ImageFond;
             m_ImageFondAlignHorz = page.ImageFondAlignHorz;
@@ -77,6 +76,8 @@ namespace Center.Classes.MyReportDotNet
         }
 
         #endregion
+
+        public bool IsAfficher => GetIsVisible();
 
         internal string GetName()
         {

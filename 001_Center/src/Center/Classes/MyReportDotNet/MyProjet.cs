@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using Borland.Delphi;
 using MyGlobal;
 using Borland.Vcl;
-using MyGlobal.FW.MyErreur;
 using mrConstante.Units;
 using mrCommun.Units;
 using mrEditeur.Units;
@@ -17,15 +16,12 @@ using mrEditeur;
 using mrProjet;
 using mrMasque;
 using mrComponent;
-using MyGlobal.Units;
 using mrProjetWeb;
 using mrLogin;
 using mrUtilisateur;
 using mrReporting;
 using mrDestinataire;
-using mrDestinataireOwner;
 using MyGlobal.FW.Cryptage;
-using mrMasqueAffichage;
 using mrRangeWeb;
 
 namespace Center.Classes.MyReportDotNet
@@ -53,7 +49,7 @@ namespace Center.Classes.MyReportDotNet
             mLabel = new Label2("mode=state;server =" + (this.GetProjectName() + ";" + "pwd=" + this.GetUserName()));
             TmrLogin lLogin = new TmrLogin();
 
-            mrEditeur.Units.mrEditeur.InitialiserQuelEditeur(MyEditeur.Editeur.Nom);
+            mrEditeur.Units.mrEditeur.InitialiserQuelEditeur(MyGlobal.MyEditeur.Editeur.Nom);
             mrProjet.Units.mrProjet.QuelProduit = mrConstante.TProduitType.pMyReportCenter;
             mrCommun.Units.mrCommun.mrCommun_CheminJournal =
                 HttpContext.Current.Server.MapPath("~/App_Data") + "\\" + "JournalCenter.txt";
@@ -194,7 +190,7 @@ namespace Center.Classes.MyReportDotNet
                         }
                     }
                 }
-                this.mClasseurs = Iterators.Enumerate(lReportingListFiltree, this).ToList();
+                this.mClasseurs = Iterators.AsEnumerable(lReportingListFiltree, this).ToList();
             }
             return this.mClasseurs;
         }
@@ -319,7 +315,7 @@ namespace Center.Classes.MyReportDotNet
 
         internal IEnumerable<string> GetAttributeNames()
         {
-            IEnumerable<string> lNoms = Iterators.Enumerate(this.mProjetWeb.AttributList);
+            IEnumerable<string> lNoms = Iterators.AsEnumerable(this.mProjetWeb.AttributList);
             return lNoms;
         }
     }

@@ -14,6 +14,8 @@ using mrFormatCellule;
 using mrFusion;
 using mrFiltreReport;
 using mrGenerateurEnregistrementList;
+using DisplayMode = Center.Classes.MyReportDotNet.EnumTypeReport;
+using ListItem = TableItem;
 
 namespace Center.Classes.MyReportDotNet
 {
@@ -243,6 +245,39 @@ namespace Center.Classes.MyReportDotNet
         private readonly int DecimalPlaces__;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private readonly double Zoom__;
+
+        /// <summary>
+        /// Wraps an engine report. Only the engine computes a report's settings: what it exposes
+        /// (the name) is copied, the lists start empty and the formats are wrapped on demand.
+        /// </summary>
+        internal MyReport_(TmrReport report)
+        {
+            this.mrReport_ = report;
+            this.mrTableurWeb = new Label2("mrTableurWeb-" + report.Nom);
+            this.Nom__ = report.Nom;
+            this.ListeProprieteFiltreExclu__ = new List<string>();
+            this.ListeIndicateur___ = new List<ListItem>();
+            this.ListeIndicateurPie___ = new List<ListItem>();
+            this.ListeIndicateurPieCategorie___ = new List<ListItem>();
+            this.ListeIndicateurPieValeur___ = new List<ListItem>();
+            this.ChampRuptures__ = new List<MyBuilder.Wrapper.BI.Interface.IChampRupture>();
+            this.ListeIndicateurBarre___ = new List<ListItem>();
+            this.ListeIndicateurBarreSerie___ = new List<ListItem>();
+            this.ListMyFormat__ = new Dictionary<TDispositionCelluleType, MyFormat>();
+            this.CouleurFondHexadecimalList__ = new List<string>();
+        }
+
+        /// <summary>A chart report: a chart, a pie or a gauge.</summary>
+        internal bool IsReportGraphique()
+        {
+            return this.GetDisplay() == DisplayMode.Graphique || this.GetDisplay() == DisplayMode.Camembert || this.GetDisplay() == DisplayMode.Jauge;
+        }
+
+        /// <summary>A detail report, opened by drilling through a master report.</summary>
+        internal bool IsDrillthrough()
+        {
+            return this.mrReport_.IsDetail;
+        }
 
         internal TmrReport GetReport()
         {
@@ -599,7 +634,7 @@ namespace Center.Classes.MyReportDotNet
                 index = num1 + 1;
             }
 
-            mrReport_.InitialiserFormat(mrFormatCelluleArray, Iterators.ang(nom));
+            mrReport_.InitialiserFormat(mrFormatCelluleArray, Iterators.ParseFormatType(nom));
             // The array length is fixed at 23 and every slot holds a new, empty TmrFormatCellule
             // before InitialiserFormat runs, so the callee never receives a null slot.
             TmrFormatCellule[] mrFormatCelluleArray1 = mrFormatCelluleArray;
@@ -667,10 +702,10 @@ namespace Center.Classes.MyReportDotNet
                     {
                         // The index lists are copied into plain lists before any positions change,
                         // so the four passes below all see the same sets.
-                        List<int> AnchorColonneList = Iterators.ang(LignePasAfficher).ToList();
-                        List<int> PointColonneList = Iterators.ang(liGroupAn).ToList();
-                        List<int> AnchorLignelist = Iterators.ang(ColonnePasAfficher).ToList();
-                        List<int> PointLignelist = Iterators.ang(ColonneAAfficher).ToList();
+                        List<int> AnchorColonneList = Iterators.AsEnumerable(LignePasAfficher).ToList();
+                        List<int> PointColonneList = Iterators.AsEnumerable(liGroupAn).ToList();
+                        List<int> AnchorLignelist = Iterators.AsEnumerable(ColonnePasAfficher).ToList();
+                        List<int> PointLignelist = Iterators.AsEnumerable(ColonneAAfficher).ToList();
                         // Only cells still marked dcAutre are changed, so the first pass to reach
                         // a cell decides its position. Cells at the crossing of a row list and a
                         // column list are settled by the row passes, which run first; reordering
@@ -825,7 +860,7 @@ namespace Center.Classes.MyReportDotNet
                 lock (mrReport_.MyOwner)
                 {
                     TmrTableauSimple[] mrTableauSimpleArray = CreerRangeTableauSimple(mrTableauWeb);
-                    return Iterators.ang(mrTableauSimpleArray).ToList();
+                    return Iterators.AsEnumerable(mrTableauSimpleArray).ToList();
                 }
             }
             finally
@@ -857,7 +892,7 @@ namespace Center.Classes.MyReportDotNet
                     lock (this.mrReport_.MyOwner)
                     {
                         TmrEnregistrementList mrEnregistrementList = mrGenerateurEnregistrementList.GenererEnregistrementList(true);
-                        return Iterators.ang(mrEnregistrementList).ToList();
+                        return Iterators.AsEnumerable(mrEnregistrementList).ToList();
                     }
                 }
                 finally

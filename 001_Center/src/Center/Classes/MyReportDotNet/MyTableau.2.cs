@@ -2,15 +2,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Web;
-using System.Windows.Media;
 using MyBuilder.Wrapper;
 using MyBuilder.Wrapper.BI.Interface;
-using MyExcelEPPlus.FW.Classes;
-using MyGlobal.FW.Classes;
-using MyReportDotNet;
-using MyTableur.FW.Classes;
-using Newtonsoft.Json;
-using Drawing = System.Windows.Media.Color;
 
 namespace Center.Classes.MyReportDotNet
 {
@@ -25,15 +18,15 @@ namespace Center.Classes.MyReportDotNet
             {
                 // A missing cell or a cell without a record yields exactly one empty string, so
                 // callers always get at least one item.
-                if (this.mrTableau.get_Cellule(x, y) != null)
+                if (this.tableau.get_Cellule(x, y) != null)
                 {
-                    if (this.mrTableau.get_Cellule(x, y).mrEnregistrement != null)
+                    if (this.tableau.get_Cellule(x, y).mrEnregistrement != null)
                     {
                         // Taille is re-read each iteration, and the cell is fetched again at every
                         // step.
-                        for (int z = 0; z < this.mrTableau.get_Cellule(x, y).mrEnregistrement.Taille(); z = unchecked(z + 1))
+                        for (int z = 0; z < this.tableau.get_Cellule(x, y).mrEnregistrement.Taille(); z = unchecked(z + 1))
                         {
-                            yield return this.mrTableau.get_Cellule(x, y).mrEnregistrement.get_Valeur(z);
+                            yield return this.tableau.get_Cellule(x, y).mrEnregistrement.get_Valeur(z);
                         }
                     }
                     else

@@ -1,8 +1,6 @@
 using mrFormatCellule;
 using mrMoteurDimension;
-using MyBuilder.Wrapper.Abstraction.BI.Enum.Rapport;
 using MyBuilder.Wrapper.BI.Interface;
-using MyCommon.Weborb;
 using MyKernel.Wrapper.BI.Interface;
 using MyKernel.Wrapper.BI.MyEnum;
 using System.Collections.Generic;
@@ -15,7 +13,7 @@ namespace Center.Classes.MyReportDotNet
     /// in the constructor, so later changes to the wrapped table do not show in those properties;
     /// the cell accessors read the live table on every call.
     /// </summary>
-    public class MyTableau : ITableau
+    public partial class MyTableau : ITableau
     {
         /// <summary>
         /// Le tableau du MyReport
@@ -51,7 +49,7 @@ namespace Center.Classes.MyReportDotNet
 
             // Fusions is a new list built once here, so the caller can change it without touching
             // the wrapped table.
-            Fusions = tableau.mrFusionList.ang().ToList();
+            Fusions = tableau.mrFusionList.AsEnumerable().ToList();
 
             // ValeurRuptures has exactly NombreRupture entries, indexed from 0 to NombreRupture -
             // 1. Its type is object[], but every entry stored here is a string.
@@ -219,7 +217,7 @@ namespace Center.Classes.MyReportDotNet
     {
         public MyTri(bool isCroissant)
         {
-            TypeTri = isCroissant ? EnumTri.mrTriCroissant : EnumTri.mrTriInverse;
+            TypeTri = isCroissant ? EnumTri.Croissant : EnumTri.Decroissant;
         }
 
         public EnumTri TypeTri { get; private set; }
