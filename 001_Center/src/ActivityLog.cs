@@ -57,7 +57,7 @@ internal static class ActivityLog
         lock (Verrou)
         {
             Directory.CreateDirectory(Path.GetDirectoryName(CheminFichier));
-            File.AppendAllText(CheminFichier, ligne + Environment.NewLine, Encoding.UTF8);
+            File.AppendAllText(CheminFichier, ligne + Environment.NewLine, new UTF8Encoding(false));
         }
     }
 }

@@ -1,0 +1,34 @@
+using System.IO;
+using System.Net;
+using System.Threading.Tasks;
+using Xunit;
+
+namespace Center.Tests
+{
+    /// <summary>The started site: application start, Web API, not-found page.</summary>
+    [Collection("Site")]
+    public class SiteTests
+    {
+        private readonly SiteFixture _site;
+
+        public SiteTests(SiteFixture site)
+        {
+            _site = site;
+        }
+
+        [Fact]
+        public void ApplicationStartIsWrittenToTheActivityLog()
+        {
+            string journal = File.ReadAllText(Path.Combine(SiteFixture.WebRoot, "App_Data", "ActivityLog.txt"));
+            Assert.Contains("\tINFO\tApplication_Start", journal);
+        }
+
+        [Fact]
+        public async Task NotFoundPageRenders()
+        {
+            var reponse = await _site.Client.GetAsync("404.aspx");
+            Assert.Equal(HttpStatusCode.OK, reponse.StatusCode);
+            Assert.Contains("La page demandée est introuvable.", await reponse.Content.ReadAsStringAsync());
+        }
+    }
+}
