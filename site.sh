@@ -58,7 +58,7 @@ CONF
     nginx -c "$run/nginx.conf" -g "daemon off;" >"$run/nginx.out" 2>&1 &
     echo $! >"$run/nginx.pid"
     for _ in $(seq 1 120); do
-        if curl -s -o /dev/null "http://127.0.0.1:$port/404.aspx"; then
+        if curl -sf -o /dev/null "http://127.0.0.1:$port/404.aspx"; then
             echo "http://127.0.0.1:$port/"
             return 0
         fi

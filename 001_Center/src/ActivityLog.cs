@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Text;
 using System.Web;
-using System.Web.Hosting;
 
 /// <summary>
 /// The site's activity log: one tab-separated line per event in App_Data/ActivityLog.txt. Log and
@@ -13,16 +12,8 @@ internal static class ActivityLog
 {
     private static readonly object Verrou = new object();
 
-    internal static string CheminFichier
-    {
-        get
-        {
-            string dossier = HostingEnvironment.IsHosted
-                ? HostingEnvironment.MapPath("~/App_Data")
-                : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "App_Data");
-            return Path.Combine(dossier, "ActivityLog.txt");
-        }
-    }
+    /// <summary>The site's App_Data folder (the application domain's base is the web root).</summary>
+    internal static string CheminFichier => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "App_Data", "ActivityLog.txt");
 
     /// <summary>A connection event: who, from where, in which session, what and with what result.</summary>
     internal static void Log(HttpRequest request, string sessionId, string utilisateur, string categorie, string action, string resultat, string raison, string projet)

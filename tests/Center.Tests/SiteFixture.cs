@@ -31,8 +31,11 @@ namespace Center.Tests
 
             _reglagesOrigine = File.ReadAllText(Reglages);
             var doc = XDocument.Parse(_reglagesOrigine);
+            doc.Root.Element("IsAfficherListeProjet").Value = "False";
             doc.Root.Element("ListProjet").Add(new XElement("Projet", new XAttribute("AssemblyQualifiedName", "Demo"),
                 new XElement("MySystem", Path.Combine(Projet, "MySystem"))));
+            doc.Root.Element("ListProjet").Add(new XElement("Projet", new XAttribute("AssemblyQualifiedName", "Autre"),
+                new XElement("MySystem", Path.Combine(Projet, "absent", "MySystem"))));
             doc.Save(Reglages);
 
             Executer("start", true);

@@ -101,7 +101,7 @@ namespace Center
             mrEditeur.Units.mrEditeur.InitialiserQuelEditeur(Editeur.Nom);
             mrProjet.Units.mrProjet.QuelProduit = TProduitType.MYREPORT;
             //Inisialisation pour le log1
-            mrCommun.Units.mrCommun.mrCommun_CheminJournal = HttpContext.Current.Server.MapPath("../Log/") + "ConnexionLog.log";
+            mrCommun.Units.mrCommun.mrCommun_CheminJournal = HttpContext.Current.Server.MapPath("~/App_Data/Log/") + "ConnexionLog.log";
 
             DropDownList ddlProjet = (DropDownList)LoginUser.FindControl("LoginProjet");
             if (ddlProjet.Visible)

@@ -25,12 +25,12 @@ namespace Center.Classes
     public static class EmbeddedTokenEncoder
     {
         /// <summary>
-        /// The query string of the embedded page: "token=" and the four values joined by '?' and
-        /// encrypted with MyDES (hexadecimal, so it needs no URL encoding).
+        /// The query string of the embedded page: "token=" and the four values joined by '?',
+        /// encrypted with MyDES and URL-encoded.
         /// </summary>
         public static string Encode(EmbeddedTokenData donnees)
         {
-            return "token=" + MyDES.Crypter(string.Join("?", donnees.Projet, donnees.Reporting, donnees.Utilisateur, donnees.Attributs ?? string.Empty));
+            return "token=" + System.Web.HttpUtility.UrlEncode(MyDES.Crypter(string.Join("?", donnees.Projet, donnees.Reporting, donnees.Utilisateur, donnees.Attributs ?? string.Empty)));
         }
     }
 }

@@ -62,7 +62,7 @@ namespace Center.Classes
         {
             // MapPath of the root ends in a separator, so the relative path can be appended
             // directly.
-            var path = HttpContext.Current.Server.MapPath(@"~\") + @"Settings\Default.xml";
+            var path = HttpContext.Current.Server.MapPath("~/") + @"Settings\Default.xml";
             return path;
         }
 
@@ -73,7 +73,7 @@ namespace Center.Classes
         {
             // The template is a string.Format pattern. Placeholders {0} to {3} receive the main
             // fill, main content, secondary fill and secondary content colours.
-            var path = HttpContext.Current.Server.MapPath(@"~\") + @"Styles\CustomColor.template";
+            var path = HttpContext.Current.Server.MapPath("~/") + @"Styles\CustomColor.template";
             return path;
         }
 
@@ -82,7 +82,7 @@ namespace Center.Classes
         /// </summary>
         private static string GetFileCustomCssGenerateName()
         {
-            var path = HttpContext.Current.Server.MapPath(@"~\") + @"Styles\CustomColor.css";
+            var path = HttpContext.Current.Server.MapPath("~/") + @"Styles\CustomColor.css";
             return path;
         }
 

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Security.Cryptography;
 using System.Text;
 
@@ -7,7 +6,7 @@ namespace MyGlobal.FW.Cryptage
 {
     /// <summary>
     /// DES with the framework's own key: text in, text out (passwords, tokens, connection-string
-    /// secrets). The cipher text is written in hexadecimal so that it travels in URLs and files.
+    /// secrets). The cipher text is written in Base64.
     /// </summary>
     public static class MyDES
     {
@@ -20,11 +19,7 @@ namespace MyGlobal.FW.Cryptage
             using (var des = DES.Create())
             using (var transform = des.CreateEncryptor(Cle, Vecteur))
             {
-                byte[] crypte = transform.TransformFinalBlock(donnees, 0, donnees.Length);
-                var sb = new StringBuilder(crypte.Length * 2);
-                foreach (byte b in crypte)
-                    sb.Append(b.ToString("x2"));
-                return sb.ToString();
+                return Convert.ToBase64String(transform.TransformFinalBlock(donnees, 0, donnees.Length));
             }
         }
 
@@ -33,11 +28,7 @@ namespace MyGlobal.FW.Cryptage
         {
             if (string.IsNullOrEmpty(texte))
                 return string.Empty;
-            if (texte.Length % 2 != 0)
-                throw new FormatException("MyDES: longueur invalide");
-            var crypte = new byte[texte.Length / 2];
-            for (int i = 0; i < crypte.Length; i++)
-                crypte[i] = Convert.ToByte(texte.Substring(2 * i, 2), 16);
+            byte[] crypte = Convert.FromBase64String(texte);
             using (var des = DES.Create())
             using (var transform = des.CreateDecryptor(Cle, Vecteur))
             {
