@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="ComWeb.asmx.cs" Class="Center.COM_WEB.ComWeb" %>
