@@ -38,13 +38,25 @@ namespace AjaxControlToolkit
             _show = false;
         }
 
+        /// <summary>Finds a control by ID in this control's naming container, then in the containers above it.</summary>
+        private Control Trouver(string id)
+        {
+            for (Control conteneur = NamingContainer; id != null && conteneur != null; conteneur = conteneur.NamingContainer)
+            {
+                Control trouve = conteneur.FindControl(id);
+                if (trouve != null)
+                    return trouve;
+            }
+            return null;
+        }
+
         protected override void Render(HtmlTextWriter writer)
         {
-            Control popup = PopupControlID == null ? null : NamingContainer.FindControl(PopupControlID);
+            Control popup = Trouver(PopupControlID);
             if (popup == null || !Enabled)
                 return;
-            Control target = TargetControlID == null ? null : NamingContainer.FindControl(TargetControlID);
-            Control cancel = CancelControlID == null ? null : NamingContainer.FindControl(CancelControlID);
+            Control target = Trouver(TargetControlID);
+            Control cancel = Trouver(CancelControlID);
             string id = popup.ClientID;
             writer.Write("<script type=\"text/javascript\">(function(){{"
                 + "var p=document.getElementById('{0}');if(!p)return;"

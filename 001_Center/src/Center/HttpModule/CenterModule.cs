@@ -55,7 +55,7 @@ namespace Center.HttpModule
 					if (_centerSecurityAttribute != null)
 						if (_centerSecurityAttribute.IsAdminHandler){
 							// Handlers marked as admin send the user to the login page.
-							context.Response.Redirect(UrlPath.HttpRacine + "/Account/Login.aspx");
+							context.Response.Redirect(UrlPath.HttpRacine + "/Login.aspx");
 						}
 				}
 				else
@@ -66,15 +66,15 @@ namespace Center.HttpModule
 					{
 						// Without the attribute, authenticated users are still sent to login for
 						// any path under the private administration/center folder.
-						context.Response.Redirect(UrlPath.HttpRacine + "/Account/Login.aspx"); 
+						context.Response.Redirect(UrlPath.HttpRacine + "/Login.aspx"); 
 					}
 				}
 			}
 
 			// The session culture is applied to both culture and UI culture before the page runs.
-			if (context.Session["Culture"] != null)
+			if (context.Session["CultureCourante"] != null)
 			{
-				var _Culture = (string)context.Session["Culture"];
+				var _Culture = (string)context.Session["CultureCourante"];
 				Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(_Culture);
 				Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(_Culture);
 				//si des infos sur la culture sont en session et s'il y a eu un changement de culture ==> on met à jours les infos
