@@ -76,16 +76,19 @@ namespace Center
         /// </summary>
         public IEnumerable<DossierParent> GetDossiersParentDiffusion(string recherche)
         {
+            if (!MyProjet.HasSession(HttpContext.Current))
+            {
+                return null;
+            }
             string cheminGeneral = GetCheminGeneralDepot();
             string chemin = cheminGeneral + "\\Diffusion";
-            if (!MyProjet.HasSession(HttpContext.Current) 
-                || !Directory.Exists(cheminGeneral) 
+            if (!Directory.Exists(cheminGeneral) 
                 || !Directory.Exists(chemin))
             {
                 return null;
             }
 
-            string cheminDossiers = "\\" + GetCheminDepot() + "\\Diffusion";
+            string cheminDossiers = "\\" + GetCheminDepot() + "\\Diffusion\\";
 
             var dossierParents = new List<DossierParent>();
 
@@ -97,7 +100,7 @@ namespace Center
                 int index = Directory.GetDirectories(dossier).Length;
                 if (index > 0)
                 {
-                    string nomDossier = cheminDossiers + dossier.Substring(dossier.LastIndexOf("\\") + 1);
+                    string nomDossier = cheminDossiers + Path.GetFileName(dossier);
                     DossierParent dp = new DossierParent(nomDossier, index);
                     // The trailing backslash is needed because GetDiffusions adds each child
                     // folder's name directly after chemin.
@@ -130,7 +133,7 @@ namespace Center
             string cheminDossiers;
             if (string.IsNullOrEmpty(chemin))
             {
-                cheminDossiers = "\\" + GetCheminDepot() + "\\Diffusion";
+                cheminDossiers = "\\" + GetCheminDepot() + "\\Diffusion\\";
             }
             else
             {
@@ -157,7 +160,7 @@ namespace Center
 
                     if (index > 0)
                     {
-                        listeDossiers.Add(new DossierDiffusion(cheminDossiers + v.Substring(v.LastIndexOf("\\") + 1), index));
+                        listeDossiers.Add(new DossierDiffusion(cheminDossiers + Path.GetFileName(v), index));
                     }
                 }
             }
@@ -167,7 +170,7 @@ namespace Center
                 var elements = Directory.GetFiles(GetHttpServerUtility().MapPath(Parametrage.CheminRepository) + l.Chemin).ToList();
                 foreach (var elem in elements)
                 {
-                    var nom = elem.Substring(elem.LastIndexOf("\\") + 1);
+                    var nom = Path.GetFileName(elem);
                     l.Documents.Add(new Document(GetChemin(cheminDossiers) + l.Nom + "/" + nom, File.GetLastWriteTime(elem)));
                 }
             }
@@ -231,8 +234,8 @@ namespace Center
         {
             // GetFullPath resolves ".." segments first. The trailing separator keeps "\demo\alice"
             // from matching "\demo\alice2".
-            string depot = Path.GetFullPath(GetCheminGeneralDepot()).TrimEnd('\\') + "\\";
-            string complet = Path.GetFullPath(chemin);
+            string depot = Path.GetFullPath(GetCheminGeneralDepot().Replace('\\', Path.DirectorySeparatorChar)).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            string complet = Path.GetFullPath(chemin.Replace('\\', Path.DirectorySeparatorChar));
             return complet.StartsWith(depot, StringComparison.OrdinalIgnoreCase);
         }
 
@@ -259,7 +262,7 @@ namespace Center
             string[] elements = Directory.GetFiles(GetHttpServerUtility().MapPath(Parametrage.CheminRepository) + dd.Chemin);
             foreach (var elem in elements)
             {
-                string nomDoc = elem.Substring(elem.LastIndexOf("\\") + 1);
+                string nomDoc = Path.GetFileName(elem);
                 // The folder's cache file is never listed as a document.
                 if (nomDoc != Parametrage.FichierDiffusionCache)
                 {

@@ -14,7 +14,7 @@ namespace Center.HttpHandler
 		public void ProcessRequest(HttpContext context)
 		{
 		    int index = 0;
-		    context.Response.ContentType = "text/plain";
+		    context.Response.ContentType = "text/css";
 		    if (context.Request.QueryString["NumeroResultat"] != null)
 		        index = int.Parse(context.Request.QueryString["NumeroResultat"]);
 			var scripts = StyleSheetProvider.Instance().GetScriptNecessaire();

@@ -77,7 +77,7 @@ namespace Center.Classes.GestionStyles
                 }
                 else
                 {
-                    retour += string.Format(@"<link id=""{0}{1}"" href=""{{{1}.BaseURL}}/Center/CSS/styles.css?v={2}"" rel=""stylesheet"" />", "RunatServer", "IdCenter", i);
+                    retour += string.Format(@"<link id=""{0}{1}"" href=""{{{1}.BaseURL}}/HttpHandler/StyleHandler.ashx?NumeroResultat={2}"" rel=""stylesheet"" />", "RunatServer", "IdCenter", i);
                 }
             }
             return retour;

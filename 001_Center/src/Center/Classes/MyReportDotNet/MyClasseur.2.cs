@@ -25,6 +25,14 @@ namespace Center.Classes.MyReportDotNet
             }
         }
 
+        private static readonly string[] ExtensionsScannees = { ".pdf", ".tif", ".tiff", ".jpg", ".jpeg", ".png", ".bmp" };
+
+        /// <summary>A published scan: the reporting's name ends with an image or PDF extension.</summary>
+        public bool EstFichierScanne => ExtensionsScannees.Contains(System.IO.Path.GetExtension(this.Name).ToLowerInvariant());
+
+        /// <summary>A published file of another kind: the name has another extension (a workbook has none).</summary>
+        public bool EstFichierAutre => System.IO.Path.HasExtension(this.Name) && !this.EstFichierScanne;
+
         /// <summary>The first page of the loaded workbook, or null when it has none.</summary>
         private MyPage PremierePage()
         {

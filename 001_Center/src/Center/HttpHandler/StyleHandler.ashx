@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" CodeBehind="StyleHandler.ashx.cs" Class="Center.HttpHandler.StyleHandler" %>
