@@ -20,13 +20,13 @@
             <h2 id="headerTreeViewRapports" runat="server"><%= MyGlobal.Traduction.rs_Reportings %></h2>
             <div id="headerTileViewRapports" runat="server" class="tuiles"></div>
             <asp:Panel ID="panReporting" runat="server">
-                <asp:ListView ID="lvDossierReportings" runat="server" DataSourceID="odsDossierReporting" OnDataBound="lvReportings_DataBound">
+                <asp:ListView ID="lvDossierReportings" runat="server" DataKeyNames="Nom" DataSourceID="odsDossierReporting" OnDataBound="lvReportings_DataBound">
                     <LayoutTemplate><ul class="dossiers"><li id="itemPlaceholder" runat="server" /></ul></LayoutTemplate>
                     <ItemTemplate>
                         <li>
                             <span class="dossier"><%# Eval("Nom") %> (<%# Eval("NombreReportings") %>)</span>
                             <asp:HiddenField ID="hfDossier" runat="server" Value='<%# Eval("Nom") %>' />
-                            <asp:ListView ID="lvReportingsDossier" runat="server" DataSourceID="odsReportingsDossier" OnItemCommand="lvReportings_ItemCommand">
+                            <asp:ListView ID="lvReportingsDossier" runat="server" DataKeyNames="Name" DataSourceID="odsReportingsDossier" OnItemCommand="lvReportings_ItemCommand">
                                 <LayoutTemplate><ul><li id="itemPlaceholder" runat="server" /></ul></LayoutTemplate>
                                 <ItemTemplate><li><asp:LinkButton ID="lbOuvrir" runat="server" CommandName="OpenReporting" CommandArgument='<%# Eval("Name") %>' Text='<%# Eval("Libelle") %>' /></li></ItemTemplate>
                             </asp:ListView>
@@ -43,7 +43,7 @@
                     <SelectParameters><asp:ControlParameter Name="recherche" ControlID="tbRecherche" PropertyName="Text" ConvertEmptyStringToNull="false" /></SelectParameters>
                     <UpdateParameters><asp:Parameter Name="chemin" ConvertEmptyStringToNull="false" /></UpdateParameters>
                 </asp:ObjectDataSource>
-                <asp:ListView ID="lvReportingsSansDossier" runat="server" DataSourceID="odsReportingSansDossier" OnDataBound="lvReportings_DataBound" OnItemCommand="lvReportings_ItemCommand">
+                <asp:ListView ID="lvReportingsSansDossier" runat="server" DataKeyNames="Name" DataSourceID="odsReportingSansDossier" OnDataBound="lvReportings_DataBound" OnItemCommand="lvReportings_ItemCommand">
                     <LayoutTemplate><ul class="reportings"><li id="itemPlaceholder" runat="server" /></ul></LayoutTemplate>
                     <ItemTemplate><li><asp:LinkButton ID="lbOuvrir" runat="server" CommandName="OpenReporting" CommandArgument='<%# Eval("Name") %>' Text='<%# Eval("Libelle") %>' /></li></ItemTemplate>
                 </asp:ListView>
@@ -57,7 +57,7 @@
             <h2 id="headerTreeViewDiffusions" runat="server"><%= MyGlobal.Traduction.rs_Diffusions %></h2>
             <div id="headerTileViewDiffusions" runat="server" class="tuiles"></div>
             <asp:Panel ID="panDiffusions" runat="server">
-                <asp:ListView ID="lvDiffusionParents" runat="server" DataSourceID="odsDiffusionParent" OnDataBound="lvDiffusion_DataBound">
+                <asp:ListView ID="lvDiffusionParents" runat="server" DataKeyNames="Nom" DataSourceID="odsDiffusionParent" OnDataBound="lvDiffusion_DataBound">
                     <LayoutTemplate><ul class="dossiers"><li id="itemPlaceholder" runat="server" /></ul></LayoutTemplate>
                     <ItemTemplate>
                         <li>

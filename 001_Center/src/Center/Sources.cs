@@ -71,21 +71,21 @@ namespace Center
         #region Methodes Liees a la Diffusion
 
         /// <summary>
-        /// Returns null when there is no session or the user's Diffusion folder is missing. Only
+        /// Returns an empty list when there is no session or the user's Diffusion folder is missing. Only
         /// subfolders that contain subfolders of their own become parents.
         /// </summary>
         public IEnumerable<DossierParent> GetDossiersParentDiffusion(string recherche)
         {
             if (!MyProjet.HasSession(HttpContext.Current))
             {
-                return null;
+                return new List<DossierParent>();
             }
             string cheminGeneral = GetCheminGeneralDepot();
             string chemin = cheminGeneral + "\\Diffusion";
             if (!Directory.Exists(cheminGeneral) 
                 || !Directory.Exists(chemin))
             {
-                return null;
+                return new List<DossierParent>();
             }
 
             string cheminDossiers = "\\" + GetCheminDepot() + "\\Diffusion\\";
@@ -127,7 +127,7 @@ namespace Center
         {
             if (!MyProjet.HasSession(HttpContext.Current))
             {
-                return null;
+                return new List<DossierDiffusion>();
             }
 
             string cheminDossiers;
@@ -143,7 +143,7 @@ namespace Center
             if (!Directory.Exists(GetCheminGeneralDepot())
                 || !Directory.Exists(GetCheminGeneralDepot() + "\\Diffusion"))
             {
-                return null;
+                return new List<DossierDiffusion>();
             }
 
 
