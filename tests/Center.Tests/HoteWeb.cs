@@ -24,10 +24,19 @@ namespace Center.Tests
 
         public override object InitializeLifetimeService() => null;
 
-        /// <summary>Runs action (a lambda that captures nothing) with a current request for utilisateur.</summary>
-        public T Executer<T>(string utilisateur, Func<T> action)
+        /// <summary>
+        /// Runs action (a lambda that captures nothing) with a current request for utilisateur,
+        /// whose query string is requete.
+        /// </summary>
+        public T Executer<T>(string utilisateur, Func<T> action, string requete = "")
         {
-            var contexte = new HttpContext(new SimpleWorkerRequest("Default.aspx", string.Empty, new StringWriter()));
+            return Executer(utilisateur, _ => action(), (string)null, requete);
+        }
+
+        /// <summary>The same, for an action that takes one argument.</summary>
+        public T Executer<T>(string utilisateur, Func<string, T> action, string argument, string requete = "")
+        {
+            var contexte = new HttpContext(new SimpleWorkerRequest("Default.aspx", requete, new StringWriter()));
             if (utilisateur != null)
                 contexte.User = new GenericPrincipal(new GenericIdentity(utilisateur, "Forms"), new string[0]);
             if (_session == null)
@@ -37,7 +46,7 @@ namespace Center.Tests
             HttpContext.Current = contexte;
             try
             {
-                return action();
+                return action(argument);
             }
             finally
             {
