@@ -27,6 +27,33 @@ namespace Center.Tests
             return await client.SendAsync(requete);
         }
 
+        /// <summary>The fields a browser would post back from a page: hidden and text inputs, checked boxes, selected options.</summary>
+        public static Dictionary<string, string> Champs(string html)
+        {
+            var champs = new Dictionary<string, string>();
+            foreach (Match entree in Regex.Matches(html, "<input[^>]*>"))
+            {
+                string balise = entree.Value;
+                string nom = Attribut(balise, "name"), type = Attribut(balise, "type") ?? "text";
+                if (nom == null || type == "submit" || ((type == "checkbox" || type == "radio") && !balise.Contains("checked")))
+                    continue;
+                champs[nom] = HttpUtility.HtmlDecode(Attribut(balise, "value") ?? (type == "checkbox" ? "on" : string.Empty));
+            }
+            foreach (Match liste in Regex.Matches(html, "<select[^>]*name=\"([^\"]+)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
+            {
+                var choisie = Regex.Match(liste.Groups[2].Value, "<option[^>]*selected=\"selected\"[^>]*value=\"([^\"]*)\"|<option[^>]*value=\"([^\"]*)\"[^>]*selected=\"selected\"");
+                if (choisie.Success)
+                    champs[liste.Groups[1].Value] = choisie.Groups[1].Success ? choisie.Groups[1].Value : choisie.Groups[2].Value;
+            }
+            return champs;
+        }
+
+        private static string Attribut(string balise, string nom)
+        {
+            var valeur = Regex.Match(balise, "\\s" + nom + "=\"([^\"]*)\"");
+            return valeur.Success ? valeur.Groups[1].Value : null;
+        }
+
         public static async Task<dynamic> Json(HttpResponseMessage reponse)
         {
             return new JavaScriptSerializer().DeserializeObject(await reponse.Content.ReadAsStringAsync());
