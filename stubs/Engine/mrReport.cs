@@ -92,6 +92,26 @@ namespace mrReport
 
         public object mrModele { get; } = new object();
 
+        public mrConstante.TReportType ReportType => mrConstante.TReportType.GRILLE_NATIVE;
+
+        public string Titre => Nom;
+
+        public bool AfficherTitre => true;
+
+        public bool IsVisible => true;
+
+        public int NbEnregistrementMaximum => 0;
+
+        public int SiPlusDeNEnregistrementParPage => 0;
+
+        public bool IsRenvoyerLesLibellesAChaqueSautDePage => false;
+
+        public bool DynamiquePagination => false;
+
+        public bool Exclusif => false;
+
+        public string ModeGestionDesColonnes => string.Empty;
+
         public bool IsDetail => false;
 
         public bool IsMaitre => false;

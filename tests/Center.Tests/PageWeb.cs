@@ -35,7 +35,7 @@ namespace Center.Tests
             {
                 string balise = entree.Value;
                 string nom = Attribut(balise, "name"), type = Attribut(balise, "type") ?? "text";
-                if (nom == null || type == "submit" || ((type == "checkbox" || type == "radio") && !balise.Contains("checked")))
+                if (nom == null || type == "submit" || type == "button" || type == "image" || ((type == "checkbox" || type == "radio") && !balise.Contains("checked")))
                     continue;
                 champs[nom] = HttpUtility.HtmlDecode(Attribut(balise, "value") ?? (type == "checkbox" ? "on" : string.Empty));
             }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Web;
 using Center.Classes;
 using Center.Classes.MyReportDotNet;
 using Xunit;
@@ -45,6 +46,54 @@ namespace Center.Tests
             Assert.Contains("Ventes", page.Corps);
             Assert.Contains("Commercial", page.Corps);
             Assert.DoesNotContain("Paie", page.Corps);
+        }
+
+        [Fact]
+        public void RefreshingTheProjectReadsItsReportingsAgain()
+        {
+            Evaluation(5);
+            string cookies = CookiesAlice();
+            var page = _hote.Hote.Demander("Default.aspx", null, cookies);
+            cookies = string.Join("; ", page.Cookies.Select(c => c.Split(';')[0]).Concat(new[] { cookies }));
+            string fichier = Path.Combine(_hote.Racine, "Demo", "MySystem.ini");
+            string origine = File.ReadAllText(fichier);
+            File.WriteAllText(fichier, origine + "\n[Reporting:Tresorerie]\nIsPubliable=True\nDestinataires=alice\n");
+            try
+            {
+                var champs = PageWeb.Champs(page.Corps);
+                champs["__EVENTTARGET"] = champs.Keys.Single(k => k.EndsWith("$ddlChoixLangue")).Replace("ucLangues$ddlChoixLangue", "Menu$MajProjet");
+                var rafraichie = _hote.Hote.Demander("Default.aspx", null, cookies,
+                    string.Join("&", champs.Select(c => HttpUtility.UrlEncode(c.Key) + "=" + HttpUtility.UrlEncode(c.Value))));
+                Assert.True(rafraichie.Statut == 200, rafraichie.Corps);
+                Assert.Contains("Tresorerie", rafraichie.Corps);
+            }
+            finally
+            {
+                File.WriteAllText(fichier, origine);
+            }
+        }
+
+        [Fact]
+        public void TheChosenLanguageIsAppliedOnTheNextPage()
+        {
+            string reglages = Path.Combine(_hote.Racine, "Settings", "Default.xml");
+            File.WriteAllText(reglages, File.ReadAllText(reglages).Replace("</Settings>", "<IsAfficherLangueEspagnol>True</IsAfficherLangueEspagnol></Settings>"));
+            Evaluation(5);
+            string cookies = CookiesAlice();
+            var page = _hote.Hote.Demander("Default.aspx", null, cookies);
+            Assert.Contains("<option selected=\"selected\" value=\"fr-FR\">", page.Corps);
+            cookies = string.Join("; ", page.Cookies.Select(c => c.Split(';')[0]).Concat(new[] { cookies }));
+
+            var champs = PageWeb.Champs(page.Corps);
+            string liste = champs.Keys.Single(k => k.EndsWith("$ddlChoixLangue"));
+            champs[liste] = "es-ES";
+            champs["__EVENTTARGET"] = liste;
+            var choix = _hote.Hote.Demander("Default.aspx", null, cookies,
+                string.Join("&", champs.Select(c => HttpUtility.UrlEncode(c.Key) + "=" + HttpUtility.UrlEncode(c.Value))));
+            Assert.Equal(302, choix.Statut);
+
+            var suivante = _hote.Hote.Demander("Default.aspx", null, cookies);
+            Assert.Contains("<option selected=\"selected\" value=\"es-ES\">", suivante.Corps);
         }
 
         [Fact]

@@ -1,11 +1,11 @@
 <%@ Page Language="C#" MasterPageFile="~/SiteMaster.Master" AutoEventWireup="true" CodeBehind="Administration.aspx.cs" Inherits="Center.Administration" %>
-<asp:Content ID="Menu" ContentPlaceHolderID="Menu" runat="server">
+<asp:Content ContentPlaceHolderID="Menu" runat="server">
     <div class="menu">
         <asp:HyperLink ID="MenuAccueil" runat="server" NavigateUrl="~/Administration.aspx" Text="<%$ Res: MyGlobal.Traduction.rs_Accueil %>" />
         <asp:HyperLink ID="MenuAccueilExtra" runat="server" NavigateUrl="~/Administration.aspx" Text="&#8962;" />
     </div>
 </asp:Content>
-<asp:Content ID="MainContent" ContentPlaceHolderID="MainContent" runat="server">
+<asp:Content ContentPlaceHolderID="MainContent" runat="server">
     <h1><asp:Literal ID="LiteralAdministrationTitre" runat="server" /></h1>
     <div id="divAdministrationMessage" runat="server" visible="false" class="message">
         <asp:Label ID="LiteralInformations" runat="server" Text="La documentation a été supprimée." />

@@ -1,5 +1,5 @@
 <%@ Page Language="C#" MasterPageFile="~/SiteMaster.Master" AutoEventWireup="true" CodeBehind="Default.aspx.cs" Inherits="Center._Default" %>
-<asp:Content ID="Menu" ContentPlaceHolderID="Menu" runat="server">
+<asp:Content ContentPlaceHolderID="Menu" runat="server">
     <asp:UpdatePanel ID="UpdatePanel_Menu" runat="server">
         <ContentTemplate>
             <div class="menu">
@@ -9,7 +9,7 @@
         </ContentTemplate>
     </asp:UpdatePanel>
 </asp:Content>
-<asp:Content ID="MainContent" ContentPlaceHolderID="MainContent" runat="server">
+<asp:Content ContentPlaceHolderID="MainContent" runat="server">
     <asp:Panel ID="panMenuDocuments" runat="server" DefaultButton="SearchButton" CssClass="recherche">
         <asp:TextBox ID="tbRecherche" runat="server" />
         <asp:LinkButton ID="SearchButton" runat="server" Text="<%$ Res: MyGlobal.Traduction.rs_Rechercher %>" />

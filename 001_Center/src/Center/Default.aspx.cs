@@ -34,6 +34,7 @@ namespace Center
             // it; it is added inside the panel so it is rendered again on partial postbacks.
             var myLiteral = new Literal { Text = "<script type='text/javascript'>MajProjetUpdatePanel = '" + UpdatePanel_Menu.ClientID + "';</script>" };
             UpdatePanel_Menu.ContentTemplateContainer.Controls.Add(myLiteral);
+            base.OnInit(e);
         }
 
         protected override void OnLoad(EventArgs e)

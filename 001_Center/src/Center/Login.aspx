@@ -1,7 +1,7 @@
 <%@ Page Language="C#" MasterPageFile="~/Simple.Master" AutoEventWireup="true" CodeBehind="Login.aspx.cs" Inherits="Center.Login" %>
 <%@ Register Src="~/UserControls/UserControlLangues.ascx" TagPrefix="uc" TagName="Langues" %>
 <%@ Register Src="~/UserControls/UserControlApropos.ascx" TagPrefix="uc" TagName="APropos" %>
-<asp:Content ID="MainContent" ContentPlaceHolderID="MainContent" runat="server">
+<asp:Content ContentPlaceHolderID="MainContent" runat="server">
     <asp:UpdatePanel ID="upanLogin" runat="server">
         <ContentTemplate>
             <div id="divcheckeval" runat="server" class="evaluation" visible="false">

@@ -247,14 +247,24 @@ namespace Center.Classes.MyReportDotNet
         private readonly double Zoom__;
 
         /// <summary>
-        /// Wraps an engine report. Only the engine computes a report's settings: what it exposes
-        /// (the name) is copied, the lists start empty and the formats are wrapped on demand.
+        /// Wraps an engine report: the settings the engine exposes are copied, the lists start
+        /// empty and the formats are wrapped on demand.
         /// </summary>
         internal MyReport_(TmrReport report)
         {
             this.mrReport_ = report;
             this.mrTableurWeb = new Label2("mrTableurWeb-" + report.Nom);
             this.Nom__ = report.Nom;
+            this.ReportType__ = report.ReportType;
+            this.Titre__ = report.Titre;
+            this.AfficherTitre__ = report.AfficherTitre;
+            this.IsVisible__ = report.IsVisible;
+            this.NbEnregistrementMaximum__ = report.NbEnregistrementMaximum;
+            this.SiPlusDeNEnregistrementParPage__ = report.SiPlusDeNEnregistrementParPage;
+            this.IsRenvoyerLesLibellesAChaqueSautDePage__ = report.IsRenvoyerLesLibellesAChaqueSautDePage;
+            this.DynamiquePagination__ = report.DynamiquePagination;
+            this.Exclusif__ = report.Exclusif;
+            this.ModeGestionDesColonnes__ = report.ModeGestionDesColonnes;
             this.ListeProprieteFiltreExclu__ = new List<string>();
             this.ListeIndicateur___ = new List<ListItem>();
             this.ListeIndicateurPie___ = new List<ListItem>();
