@@ -106,6 +106,18 @@ namespace Center.Classes.Serialisation.Classe
             get { return _id; }
         }
 
+        /// <summary>The value of the profile in a list (its id).</summary>
+        public string Value
+        {
+            get { return _id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        }
+
+        /// <summary>The text of the profile in a list (its product's label).</summary>
+        public string Text
+        {
+            get { return GetLibelleProduit(_produit); }
+        }
+
         public string Editeur
         {
             get { return _editeur; }
