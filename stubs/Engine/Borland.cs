@@ -20,14 +20,6 @@ namespace Borland.Vcl
 
         public char QuoteChar { get; set; } = '"';
 
-        public int Count => FLines.Count;
-
-        public string this[int index] => FLines[index];
-
-        public void Add(string line) => FLines.Add(line);
-
-        public void Clear() => FLines.Clear();
-
         public IEnumerator GetEnumerator() => FLines.GetEnumerator();
 
         /// <summary>The value of the line "name=value"; "" when no line has that name.</summary>
@@ -57,7 +49,7 @@ namespace Borland.Vcl
             return FLines.FindIndex(l => string.Equals(l, line, StringComparison.OrdinalIgnoreCase));
         }
 
-        public int IndexOfName(string name)
+        private int IndexOfName(string name)
         {
             return FLines.FindIndex(l => l.IndexOf('=') > 0 && string.Equals(l.Substring(0, l.IndexOf('=')), name, StringComparison.OrdinalIgnoreCase));
         }

@@ -523,9 +523,9 @@ namespace mrCouleur
 {
     public class TmrCouleur
     {
-        public string Html { get; set; }
+        private string FHtml = string.Empty;
 
-        public string HTML() => Html;
+        public string HTML() => FHtml;
     }
 
     public class TmrCouleurList : TmrList<TmrCouleur>
