@@ -161,8 +161,8 @@ namespace mrConstante.Units
 {
     public static class mrConstante
     {
-        /// <summary>The ending of the project file, after the project's MySystem path.</summary>
-        public const string mrConstante_FICHIERPROJET = ".ini";
+        /// <summary>The project file, in the project's MySystem folder.</summary>
+        public const string mrConstante_FICHIERPROJET = "/MySystem.ini";
 
         /// <summary>The attribute that holds the login of a ComWeb user.</summary>
         public const string cLogin = "Login";

@@ -75,7 +75,7 @@ namespace mrProjetWeb
         }
     }
 
-    /// <summary>A project opened on its MySystem path; its file is CheminMySystem + ".ini".</summary>
+    /// <summary>A project opened on its MySystem folder; its file is MySystem.ini in that folder.</summary>
     public class TmrProjetWeb
     {
         public TmrProjetWeb(object owner, mrLogin.TmrLogin login, object parent, string motDePasse, string cheminMySystem)

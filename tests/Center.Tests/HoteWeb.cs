@@ -179,7 +179,7 @@ namespace Center.Tests
             }
         }
 
-        private static void Copier(string source, string destination)
+        internal static void Copier(string source, string destination)
         {
             Directory.CreateDirectory(destination);
             foreach (var fichier in Directory.GetFiles(source))

@@ -55,7 +55,7 @@ namespace Center.Tests
             string cookies = CookiesAlice();
             var page = _hote.Hote.Demander("Default.aspx", null, cookies);
             cookies = string.Join("; ", page.Cookies.Select(c => c.Split(';')[0]).Concat(new[] { cookies }));
-            string fichier = Path.Combine(_hote.Racine, "Demo", "MySystem.ini");
+            string fichier = Path.Combine(_hote.Racine, "Demo", "MySystem", "MySystem.ini");
             string origine = File.ReadAllText(fichier);
             File.WriteAllText(fichier, origine + "\n[Reporting:Tresorerie]\nIsPubliable=True\nDestinataires=alice\n");
             try

@@ -25,9 +25,7 @@ namespace Center.Tests
         public SiteFixture()
         {
             Projet = Path.Combine(Path.GetTempPath(), "center-tests-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Projet);
-            foreach (var fichier in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Demo")))
-                File.Copy(fichier, Path.Combine(Projet, Path.GetFileName(fichier)));
+            HoteFixture.Copier(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Demo"), Projet);
 
             _reglagesOrigine = File.ReadAllText(Reglages);
             var doc = XDocument.Parse(_reglagesOrigine);
