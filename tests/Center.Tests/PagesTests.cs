@@ -73,6 +73,48 @@ namespace Center.Tests
             }
         }
 
+        private static string Formulaire(System.Collections.Generic.Dictionary<string, string> champs)
+        {
+            return string.Join("&", champs.Select(c => HttpUtility.UrlEncode(c.Key) + "=" + HttpUtility.UrlEncode(c.Value)));
+        }
+
+        [Fact]
+        public void UsersChangeTheirOwnPasswordInTheProjectFile()
+        {
+            Evaluation(5);
+            string fichier = Path.Combine(_hote.Racine, "Demo", "MySystem", "MySystem.ini");
+            string origine = File.ReadAllText(fichier);
+            try
+            {
+                string cookies = CookiesAlice();
+                var page = _hote.Hote.Demander("Default.aspx", null, cookies);
+                cookies = string.Join("; ", page.Cookies.Select(c => c.Split(';')[0]).Concat(new[] { cookies }));
+                var champs = PageWeb.Champs(page.Corps);
+                champs["__EVENTTARGET"] = "ctl00$lkbMonProfilDrop";
+                var profil = _hote.Hote.Demander("Default.aspx", null, cookies, Formulaire(champs));
+                Assert.Contains("ctl00$NewPassword", profil.Corps);
+
+                champs = PageWeb.Champs(profil.Corps);
+                champs["ctl00$CurrentPassword"] = "faux";
+                champs["ctl00$NewPassword"] = champs["ctl00$ConfirmNewPassword"] = "nouveau";
+                champs["ctl00$ChangePasswordPushButton"] = "Enregistrer";
+                var refus = _hote.Hote.Demander("Default.aspx", null, cookies, Formulaire(champs));
+                Assert.Contains("Mot de passe incorrect.", refus.Corps);
+
+                champs = PageWeb.Champs(refus.Corps);
+                champs["ctl00$CurrentPassword"] = "secret";
+                champs["ctl00$NewPassword"] = champs["ctl00$ConfirmNewPassword"] = "nouveau";
+                champs["ctl00$ChangePasswordPushButton"] = "Enregistrer";
+                var change = _hote.Hote.Demander("Default.aspx", null, cookies, Formulaire(champs));
+                Assert.Contains("Le mot de passe a été modifié.", change.Corps);
+                Assert.Contains("MotDePasse=" + MyGlobal.FW.Cryptage.MyDES.Crypter("nouveau"), File.ReadAllText(fichier));
+            }
+            finally
+            {
+                File.WriteAllText(fichier, origine);
+            }
+        }
+
         [Fact]
         public void TheChosenLanguageIsAppliedOnTheNextPage()
         {
