@@ -8,18 +8,12 @@ internal static class SessionManager {
     internal const string IDPROJET_QUERYSTRING = MyGlobal.Constantes.QUERY_PROJET_ID;
 
     /// <summary>
-    /// Keeps the product cookie for the next visit. With a project id, records it in the session;
-    /// with deconnecter, signs the user out of the session and sends the request to the login page.
-    /// Without a request (end of a session) there is nothing to do.
+    /// Keeps the product cookie (the project to restore) for the next visit. With deconnecter,
+    /// signs the user out of the session and sends the request to the login page. Without a
+    /// request (the end of a session) there is nothing to do.
     /// </summary>
     static internal void GarderCookie(System.Web.HttpContext Context, string IdProjet, bool Deconnecter){
-        if(Context==null){
-            return;
-        }
-        if(IdProjet!=null && Context.Session!=null){
-            Context.Session[IDPROJET_COOKIE]=IdProjet;
-        }
-        if(Deconnecter){
+        if(Context!=null && Deconnecter){
             System.Web.Security.FormsAuthentication.SignOut();
             Context.Session?.Abandon();
             Context.Response.Redirect(System.Web.Security.FormsAuthentication.LoginUrl, true);
