@@ -11,14 +11,11 @@ namespace Center.Tests
     /// <summary>Reads a WebForms page and posts its form back, as a browser does; reads JSON answers.</summary>
     public static class PageWeb
     {
-        private static readonly Regex ChampCache = new Regex("<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\"");
-
         public static async Task<HttpResponseMessage> Soumettre(HttpClient client, string url, IDictionary<string, string> champs)
         {
             var page = await client.GetAsync(url);
             string html = await page.Content.ReadAsStringAsync();
-            var formulaire = ChampCache.Matches(html).Cast<Match>()
-                .ToDictionary(m => m.Groups[1].Value, m => HttpUtility.HtmlDecode(m.Groups[2].Value));
+            var formulaire = Champs(html);
             foreach (var champ in champs)
                 formulaire[champ.Key] = champ.Value;
             var requete = new HttpRequestMessage(HttpMethod.Post, url) { Content = new FormUrlEncodedContent(formulaire) };
