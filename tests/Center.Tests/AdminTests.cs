@@ -21,18 +21,13 @@ namespace Center.Tests
             _hote = hote;
         }
 
-        private static string Cookies(HoteWeb.Reponse reponse, string autres)
-        {
-            return string.Join("; ", reponse.Cookies.Select(c => c.Split(';')[0]).Concat(new[] { autres }));
-        }
-
         /// <summary>
         /// The administrator signed in, in a session that already exists (the module signs out an
         /// authenticated user whose session is new and who has no product cookie).
         /// </summary>
         private string Administrateur()
         {
-            return Cookies(_hote.Hote.Demander("404.aspx", null, null), _hote.Hote.CookieConnexion("admin"));
+            return _hote.Hote.Demander("404.aspx", null, null).CookiesPlus(_hote.Hote.CookieConnexion("admin"));
         }
 
         [Fact]
@@ -60,8 +55,7 @@ namespace Center.Tests
             champs[prefixe + "txtTitre"] = "Portail de test";
             champs[prefixe + "txtCouleurPrincipaleRemplissage"] = "#123456";
             champs[prefixe + "btnEnregistrer"] = "Enregistrer";
-            string formulaire = string.Join("&", champs.Select(c => HttpUtility.UrlEncode(c.Key) + "=" + HttpUtility.UrlEncode(c.Value)));
-            var enregistre = _hote.Hote.Demander("Param.aspx", null, Cookies(page, admin), formulaire);
+            var enregistre = _hote.Hote.Demander("Param.aspx", null, page.CookiesPlus(admin), PageWeb.Formulaire(champs));
             Assert.True(enregistre.Statut == 200, enregistre.Corps);
 
             var relu = _hote.Hote.Executer(null, () =>
@@ -74,8 +68,7 @@ namespace Center.Tests
 
             var defaut = PageWeb.Champs(enregistre.Corps);
             defaut[prefixe + "btnCouleursDefaut"] = "Couleurs";
-            string formulaireDefaut = string.Join("&", defaut.Select(c => HttpUtility.UrlEncode(c.Key) + "=" + HttpUtility.UrlEncode(c.Value)));
-            Assert.Equal(200, _hote.Hote.Demander("Param.aspx", null, Cookies(enregistre, Cookies(page, admin)), formulaireDefaut).Statut);
+            Assert.Equal(200, _hote.Hote.Demander("Param.aspx", null, enregistre.CookiesPlus(page.CookiesPlus(admin)), PageWeb.Formulaire(defaut)).Statut);
             Assert.Contains("background-color: #303C55", File.ReadAllText(Path.Combine(_hote.Racine, "Styles", "CustomColor.css")));
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Security.Principal;
 using System.Text;
 using System.Threading;
@@ -76,6 +77,9 @@ namespace Center.Tests
             public string Adresse;
             public List<string> Cookies = new List<string>();
             public string Corps;
+
+            /// <summary>The cookies this reply sets, followed by those already held ("name=value; ...").</summary>
+            public string CookiesPlus(string autres) => string.Join("; ", Cookies.Select(c => c.Split(';')[0]).Concat(new[] { autres }));
         }
 
         private sealed class Demande : SimpleWorkerRequest

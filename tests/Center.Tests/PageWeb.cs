@@ -45,6 +45,12 @@ namespace Center.Tests
             return champs;
         }
 
+        /// <summary>The fields as an application/x-www-form-urlencoded body.</summary>
+        public static string Formulaire(IDictionary<string, string> champs)
+        {
+            return string.Join("&", champs.Select(c => HttpUtility.UrlEncode(c.Key) + "=" + HttpUtility.UrlEncode(c.Value)));
+        }
+
         private static string Attribut(string balise, string nom)
         {
             var valeur = Regex.Match(balise, "\\s" + nom + "=\"([^\"]*)\"");

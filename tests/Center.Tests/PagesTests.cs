@@ -54,7 +54,7 @@ namespace Center.Tests
             Evaluation(5);
             string cookies = CookiesAlice();
             var page = _hote.Hote.Demander("Default.aspx", null, cookies);
-            cookies = string.Join("; ", page.Cookies.Select(c => c.Split(';')[0]).Concat(new[] { cookies }));
+            cookies = page.CookiesPlus(cookies);
             string fichier = Path.Combine(_hote.Racine, "Demo", "MySystem", "MySystem.ini");
             string origine = File.ReadAllText(fichier);
             File.WriteAllText(fichier, origine + "\n[Reporting:Tresorerie]\nIsPubliable=True\nDestinataires=alice\n");
@@ -62,8 +62,7 @@ namespace Center.Tests
             {
                 var champs = PageWeb.Champs(page.Corps);
                 champs["__EVENTTARGET"] = champs.Keys.Single(k => k.EndsWith("$ddlChoixLangue")).Replace("ucLangues$ddlChoixLangue", "Menu$MajProjet");
-                var rafraichie = _hote.Hote.Demander("Default.aspx", null, cookies,
-                    string.Join("&", champs.Select(c => HttpUtility.UrlEncode(c.Key) + "=" + HttpUtility.UrlEncode(c.Value))));
+                var rafraichie = _hote.Hote.Demander("Default.aspx", null, cookies, PageWeb.Formulaire(champs));
                 Assert.True(rafraichie.Statut == 200, rafraichie.Corps);
                 Assert.Contains("Tresorerie", rafraichie.Corps);
             }
@@ -71,11 +70,6 @@ namespace Center.Tests
             {
                 File.WriteAllText(fichier, origine);
             }
-        }
-
-        private static string Formulaire(System.Collections.Generic.Dictionary<string, string> champs)
-        {
-            return string.Join("&", champs.Select(c => HttpUtility.UrlEncode(c.Key) + "=" + HttpUtility.UrlEncode(c.Value)));
         }
 
         [Fact]
@@ -88,24 +82,24 @@ namespace Center.Tests
             {
                 string cookies = CookiesAlice();
                 var page = _hote.Hote.Demander("Default.aspx", null, cookies);
-                cookies = string.Join("; ", page.Cookies.Select(c => c.Split(';')[0]).Concat(new[] { cookies }));
+                cookies = page.CookiesPlus(cookies);
                 var champs = PageWeb.Champs(page.Corps);
                 champs["__EVENTTARGET"] = "ctl00$lkbMonProfilDrop";
-                var profil = _hote.Hote.Demander("Default.aspx", null, cookies, Formulaire(champs));
+                var profil = _hote.Hote.Demander("Default.aspx", null, cookies, PageWeb.Formulaire(champs));
                 Assert.Contains("ctl00$NewPassword", profil.Corps);
 
                 champs = PageWeb.Champs(profil.Corps);
                 champs["ctl00$CurrentPassword"] = "faux";
                 champs["ctl00$NewPassword"] = champs["ctl00$ConfirmNewPassword"] = "nouveau";
                 champs["ctl00$ChangePasswordPushButton"] = "Enregistrer";
-                var refus = _hote.Hote.Demander("Default.aspx", null, cookies, Formulaire(champs));
+                var refus = _hote.Hote.Demander("Default.aspx", null, cookies, PageWeb.Formulaire(champs));
                 Assert.Contains("Mot de passe incorrect.", refus.Corps);
 
                 champs = PageWeb.Champs(refus.Corps);
                 champs["ctl00$CurrentPassword"] = "secret";
                 champs["ctl00$NewPassword"] = champs["ctl00$ConfirmNewPassword"] = "nouveau";
                 champs["ctl00$ChangePasswordPushButton"] = "Enregistrer";
-                var change = _hote.Hote.Demander("Default.aspx", null, cookies, Formulaire(champs));
+                var change = _hote.Hote.Demander("Default.aspx", null, cookies, PageWeb.Formulaire(champs));
                 Assert.Contains("Le mot de passe a été modifié.", change.Corps);
                 Assert.Contains("MotDePasse=" + MyGlobal.FW.Cryptage.MyDES.Crypter("nouveau"), File.ReadAllText(fichier));
             }
@@ -124,14 +118,13 @@ namespace Center.Tests
             string cookies = CookiesAlice();
             var page = _hote.Hote.Demander("Default.aspx", null, cookies);
             Assert.Contains("<option selected=\"selected\" value=\"fr-FR\">", page.Corps);
-            cookies = string.Join("; ", page.Cookies.Select(c => c.Split(';')[0]).Concat(new[] { cookies }));
+            cookies = page.CookiesPlus(cookies);
 
             var champs = PageWeb.Champs(page.Corps);
             string liste = champs.Keys.Single(k => k.EndsWith("$ddlChoixLangue"));
             champs[liste] = "es-ES";
             champs["__EVENTTARGET"] = liste;
-            var choix = _hote.Hote.Demander("Default.aspx", null, cookies,
-                string.Join("&", champs.Select(c => HttpUtility.UrlEncode(c.Key) + "=" + HttpUtility.UrlEncode(c.Value))));
+            var choix = _hote.Hote.Demander("Default.aspx", null, cookies, PageWeb.Formulaire(champs));
             Assert.Equal(302, choix.Statut);
 
             var suivante = _hote.Hote.Demander("Default.aspx", null, cookies);
