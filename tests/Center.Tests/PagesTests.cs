@@ -88,18 +88,19 @@ namespace Center.Tests
                 var profil = _hote.Hote.Demander("Default.aspx", null, cookies, PageWeb.Formulaire(champs));
                 Assert.Contains("ctl00$NewPassword", profil.Corps);
 
-                champs = PageWeb.Champs(profil.Corps);
-                champs["ctl00$CurrentPassword"] = "faux";
-                champs["ctl00$NewPassword"] = champs["ctl00$ConfirmNewPassword"] = "nouveau";
-                champs["ctl00$ChangePasswordPushButton"] = "Enregistrer";
-                var refus = _hote.Hote.Demander("Default.aspx", null, cookies, PageWeb.Formulaire(champs));
+                HoteWeb.Reponse Changer(HoteWeb.Reponse affichee, string actuel)
+                {
+                    var saisie = PageWeb.Champs(affichee.Corps);
+                    saisie["ctl00$CurrentPassword"] = actuel;
+                    saisie["ctl00$NewPassword"] = saisie["ctl00$ConfirmNewPassword"] = "nouveau";
+                    saisie["ctl00$ChangePasswordPushButton"] = "Enregistrer";
+                    return _hote.Hote.Demander("Default.aspx", null, cookies, PageWeb.Formulaire(saisie));
+                }
+
+                var refus = Changer(profil, "faux");
                 Assert.Contains("Mot de passe incorrect.", refus.Corps);
 
-                champs = PageWeb.Champs(refus.Corps);
-                champs["ctl00$CurrentPassword"] = "secret";
-                champs["ctl00$NewPassword"] = champs["ctl00$ConfirmNewPassword"] = "nouveau";
-                champs["ctl00$ChangePasswordPushButton"] = "Enregistrer";
-                var change = _hote.Hote.Demander("Default.aspx", null, cookies, PageWeb.Formulaire(champs));
+                var change = Changer(refus, "secret");
                 Assert.Contains("Le mot de passe a été modifié.", change.Corps);
                 Assert.Contains("MotDePasse=" + MyGlobal.FW.Cryptage.MyDES.Crypter("nouveau"), File.ReadAllText(fichier));
             }
