@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
@@ -24,9 +25,9 @@ namespace Center.Tests
             _site = site;
         }
 
-        private Task<HttpResponseMessage> Connecter(string projet, string utilisateur, string motDePasse)
+        private Task<HttpResponseMessage> Connecter(string projet, string utilisateur, string motDePasse, string redirection = Retour)
         {
-            return PageWeb.Soumettre(_site.Client, "Authentification.aspx?redirection=" + HttpUtility.UrlEncode(Retour), new Dictionary<string, string>
+            return PageWeb.Soumettre(_site.Client, "Authentification.aspx?redirection=" + HttpUtility.UrlEncode(redirection), new Dictionary<string, string>
             {
                 { "LoginUser$ProjetNoSelect", projet },
                 { "LoginUser$UserName", utilisateur },
@@ -44,10 +45,10 @@ namespace Center.Tests
             return adresse.Substring((Retour + "?token=").Length);
         }
 
-        /// <summary>A token as TokenHelper writes it, for a token that the site has not cached.</summary>
-        private static string JetonNonCache(string utilisateur)
+        /// <summary>A token as TokenHelper writes it in the site's culture (fr-FR), an hour old unless dated, that the site has not cached.</summary>
+        private static string JetonNonCache(string utilisateur, DateTime? date = null)
         {
-            return MyDES.Crypter(DateTime.Now + "?Demo?" + utilisateur).Replace('/', '_').Replace('+', '-').Replace('=', '|');
+            return MyDES.Crypter((date ?? DateTime.Now.AddHours(-1)).ToString(CultureInfo.GetCultureInfo("fr-FR")) + "?Demo?" + utilisateur).Replace('/', '_').Replace('+', '-').Replace('=', '|');
         }
 
         private async Task<dynamic> Get(string url)
@@ -67,6 +68,22 @@ namespace Center.Tests
             Assert.Equal("Commercial", dossier["Name"]);
             Assert.Equal("Ventes", ((Dictionary<string, object>)((object[])dossier["Reportings"])[0])["Name"]);
             Assert.Equal("Stocks", ((Dictionary<string, object>)elements[1])["Name"]);
+        }
+
+        [Fact]
+        public async Task LoginSendsTheTokenOnlyToThisSiteOrAListedApplication()
+        {
+            var surLeSite = await Connecter("Demo", "alice", "secret", "/retour");
+            Assert.Equal(HttpStatusCode.Found, surLeSite.StatusCode);
+            Assert.StartsWith("/retour?token=", surLeSite.Headers.Location.OriginalString);
+
+            var ailleurs = await Connecter("Demo", "alice", "secret", "http://autre.test/retour");
+            Assert.Equal(HttpStatusCode.OK, ailleurs.StatusCode);
+            Assert.Null(ailleurs.Headers.Location);
+
+            var script = await _site.Client.GetStringAsync("Authentification.aspx?redirection=" + HttpUtility.UrlEncode("javascript:alert(1)"));
+            Assert.DoesNotContain("LienAnnuler", script);
+            Assert.Contains("id=\"LienAnnuler\" href=\"http://exemple.test/retour?annuler=1\"", await _site.Client.GetStringAsync("Authentification.aspx?redirection=" + HttpUtility.UrlEncode(Retour)));
         }
 
         [Theory]
@@ -96,8 +113,8 @@ namespace Center.Tests
 
             Assert.Equal("InvalidToken", (await Get("api/1.0/rest/isconnected/" + JetonNonCache("groupe")))["Result"]);
             Assert.Equal("InvalidToken", (await Get("api/1.0/rest/isconnected/" + JetonNonCache("personne")))["Result"]);
-            var altere = await _site.Client.GetAsync("api/1.0/rest/isconnected/" + jeton.Substring(0, jeton.Length - 4) + "AAA|");
-            Assert.Equal(HttpStatusCode.InternalServerError, altere.StatusCode);
+            Assert.Equal("InvalidToken", (await Get("api/1.0/rest/isconnected/" + JetonNonCache("alice", DateTime.Now.AddDays(-31))))["Result"]);
+            Assert.Equal("InvalidToken", (await Get("api/1.0/rest/isconnected/" + jeton.Substring(0, jeton.Length - 4) + "AAA|"))["Result"]);
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Xml.Linq;
@@ -22,6 +23,8 @@ namespace Center.Tests
 
         private readonly string _reglagesOrigine;
 
+        private readonly string _configurationOrigine;
+
         public SiteFixture()
         {
             Projet = Path.Combine(Path.GetTempPath(), "center-tests-" + Guid.NewGuid().ToString("N"));
@@ -36,6 +39,12 @@ namespace Center.Tests
                 new XElement("MySystem", Path.Combine(Projet, "absent", "MySystem"))));
             doc.Save(Reglages);
 
+            // The outside application of the token login tests.
+            _configurationOrigine = File.ReadAllText(Configuration);
+            var config = XDocument.Parse(_configurationOrigine);
+            config.Root.Element("appSettings").Elements("add").Single(a => (string)a.Attribute("key") == "REDIRECTIONS_AUTORISEES").SetAttributeValue("value", "exemple.test");
+            config.Save(Configuration);
+
             Executer("start", true);
             Client = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false, UseCookies = false })
             {
@@ -45,6 +54,8 @@ namespace Center.Tests
         }
 
         public static string Reglages => Path.Combine(WebRoot, "Settings", "Default.xml");
+
+        private static string Configuration => Path.Combine(WebRoot, "Web.config");
 
         /// <summary>The folder of this run's copy of the test project.</summary>
         public string Projet { get; }
@@ -56,6 +67,7 @@ namespace Center.Tests
             Client.Dispose();
             Executer("stop", false);
             File.WriteAllText(Reglages, _reglagesOrigine);
+            File.WriteAllText(Configuration, _configurationOrigine);
             Directory.Delete(Projet, true);
         }
 

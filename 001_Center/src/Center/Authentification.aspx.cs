@@ -29,6 +29,8 @@ namespace Center
 
             _projetoriginal = HttpUtility.UrlDecode(Request.QueryString["projet"]);
             _redirection = HttpUtility.UrlDecode(Request.Params["redirection"]);
+            if (!IsRedirectionAutorisee(_redirection))
+                _redirection = null;
 
             Titre.Text = string.Format(MyGlobal.Traduction.rs_ConnectezVousRapports, Editeur.NomProduits[MyGlobal.FW.MyEditeur.MyEnum.EnumProduit.MYREPORT]);
 
@@ -175,6 +177,20 @@ namespace Center
                         LoginUser.FailureText = MyGlobal.Traduction.rs_LoginIncorrect;
                 }
             }
+        }
+
+        /// <summary>
+        /// The token and the cancel link go only to an http or https address of this site, or of a
+        /// host listed in Web.config (REDIRECTIONS_AUTORISEES, separated by ';').
+        /// </summary>
+        private bool IsRedirectionAutorisee(string redirection)
+        {
+            Uri adresse;
+            if (string.IsNullOrEmpty(redirection) || !Uri.TryCreate(Request.Url, redirection, out adresse))
+                return false;
+            return (adresse.Scheme == Uri.UriSchemeHttp || adresse.Scheme == Uri.UriSchemeHttps)
+                && (adresse.Authority == Request.Url.Authority
+                    || BisRefCenter.CReference.GetValueWebConfig("REDIRECTIONS_AUTORISEES").Split(';').Contains(adresse.Host, StringComparer.OrdinalIgnoreCase));
         }
 
         private static List<Projet> getListeProjet()

@@ -96,8 +96,16 @@ namespace Center.Controllers
             }
 
             //on décrypte le token
-            //   attention deserialize peut générer une erreur
-            Token t = TokenHelper.DecrypterToken(token);
+            //   un token illisible ou expiré n'est pas valide
+            Token t;
+            try
+            {
+                t = TokenHelper.DecrypterToken(token);
+            }
+            catch (Exception)
+            {
+                return new ResultToken(EnumResultToken.InvalidToken, string.Empty);
+            }
 
             mrEditeur.Units.mrEditeur.InitialiserQuelEditeur(MyGlobal.MyEditeur.Editeur.Nom);
             mrProjet.Units.mrProjet.QuelProduit = mrConstante.TProduitType.Center;

@@ -7,6 +7,9 @@ namespace Center.Classes.Helper
     /// <exclude />
     public static class TokenHelper
     {
+        /// <summary>How long a token stays valid from its creation: as long as the project cache keeps an unused token (ProjectSessionStore).</summary>
+        private static readonly TimeSpan DureeValidite = new TimeSpan(30, 0, 0, 0);
+
         /// <summary>Crypter un token.</summary>
         /// <param name="token">Token de l'utilisateur.</param>
         /// <returns>Un token crypté.</returns>
@@ -24,6 +27,7 @@ namespace Center.Classes.Helper
         /// <summary>Décrypter un token.</summary>
         /// <param name="token">Token à décrypter.</param>
         /// <returns>Le token décrypté.</returns>
+        /// <exception cref="ArgumentException">The token is older than DureeValidite.</exception>
         public static Token DecrypterToken(string token)
         {
             token = token.Replace('_', '/');
@@ -31,6 +35,9 @@ namespace Center.Classes.Helper
             token = token.Replace('|', '=');
             string str = MyGlobal.FW.Cryptage.MyDES.DeCrypter(token);
             string[] strArray = str.Split(new char[] { '?' }, 3);
+            // The date was written in the current culture by CrypterToken.
+            if (DateTime.Now - DateTime.Parse(strArray[0]) > DureeValidite)
+                throw new ArgumentException("Token expiré.", nameof(token));
             return new Token(strArray[1], strArray[2]);
         }
     }
