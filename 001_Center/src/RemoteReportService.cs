@@ -73,7 +73,16 @@ internal static class RemoteReportService
         text5 = text5 + StringTable.aqn(503626718) + true;
         var httpWebRequest = (HttpWebRequest)WebRequest.Create(text5);
         AddCookies(httpWebRequest, text2, projectName, String.Empty);
-        WebResponse webResponse = httpWebRequest.GetResponse();
+        WebResponse webResponse;
+        try
+        {
+            webResponse = httpWebRequest.GetResponse();
+        }
+        catch (WebException ex)
+        {
+            LogAccess(text, text2, projectName, String.Empty, String.Empty, false, ReportStatus.ServerInaccessible);
+            return ex.Message;
+        }
         String paramName;
         try
         {
@@ -114,7 +123,7 @@ internal static class RemoteReportService
         catch (Exception)
         {
             LogAccess(text, String.Empty, projectName, reportName, userAttributes, false, ReportStatus.DatabaseInaccessible);
-            return new RetourAvecErreur<Tuple<WebServiceProxy, String>>(String.Empty);
+            return new RetourAvecErreur<Tuple<WebServiceProxy, String>>(MyGlobal.Traduction.rs_BaseComWebInaccessible);
         }
 
         var verrou = new Verrou(EnumProduitCenter.AccesFlottant);
@@ -379,7 +388,8 @@ internal static class RemoteReportService
         EvaluationTermined,
         IncorrectProject,
         LocatifTermined,
-        LocatifOfflineDepassed
+        LocatifOfflineDepassed,
+        ServerInaccessible
     }
     #endregion
 }

@@ -25,8 +25,8 @@ namespace Center.COM_WEB
     {
         public static string GenererXML(MyClasseur classeur)
         {
-            // On prépare un dictionnaire des tableaux par report
-            Dictionary<MyReport_, List<MyTableau>> dic_tab = new Dictionary<MyReport_, List<MyTableau>>(EqualityComparerNom.Defaut);
+            // On prépare un dictionnaire des tableaux par report (les pages ont les mêmes instances, deux reports peuvent avoir le même titre)
+            Dictionary<MyReport_, List<MyTableau>> dic_tab = new Dictionary<MyReport_, List<MyTableau>>();
             foreach (var rpt in classeur.GetReports())
             {
                 if (!rpt.IsReportGraphique() && !rpt.IsDrillthrough() && rpt.GetDisplay() != DisplayMode.Titre)

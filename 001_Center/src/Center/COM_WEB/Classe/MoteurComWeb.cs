@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Text.RegularExpressions;
 using System.Web;
 using Center.Classes;
 using Center.Classes.MyReportDotNet;
@@ -77,7 +78,17 @@ namespace Center.COM_WEB.Classe
             ulrProjet = ulrProjet + @"&refresh=" + true.ToString();
             var httpWebRequest = (HttpWebRequest)WebRequest.Create(ulrProjet);
             DefinirCookie(httpWebRequest, dt, projet, string.Empty);
-            using (WebResponse webResponse = httpWebRequest.GetResponse())
+            WebResponse reponse;
+            try
+            {
+                reponse = httpWebRequest.GetResponse();
+            }
+            catch (WebException e)
+            {
+                Log(journal, dt, projet, string.Empty, string.Empty, false, ComWebStatus.ServerInaccessible);
+                return e.Message;
+            }
+            using (WebResponse webResponse = reponse)
             {
                 StreamReader sr = new StreamReader(webResponse.GetResponseStream());
                 message = sr.ReadToEnd();
@@ -111,7 +122,7 @@ namespace Center.COM_WEB.Classe
             catch (Exception e)
             {
                 Log(journal, string.Empty, projet, reporting, attribut, false, ComWebStatus.DatabaseInaccessible);
-                return new RetourAvecErreur<Tuple<ComWebDatabase, string>>(string.Empty);
+                return new RetourAvecErreur<Tuple<ComWebDatabase, string>>(Traduction.rs_BaseComWebInaccessible);
             }
             Verrou verrou = new Verrou(Center.Classes.Serialisation.MyEnum.EnumProduitCenter.AccesFlottant);
             verrou.Charger();
@@ -179,10 +190,11 @@ namespace Center.COM_WEB.Classe
                     message = message.Replace("src=\"/", "src=\"");
                     message = message.Replace("href='/", "href='");
                     message = message.Replace("src='/", "src='");
-                    message = message.Replace("href=\"", "href=\"" + url + "/");
-                    message = message.Replace("src=\"", "src=\"" + url + "/");
-                    message = message.Replace("href='", "href='" + url + "/");
-                    message = message.Replace("src='", "src='" + url + "/");
+                    // Only relative links get the base URL: absolute, script and anchor links keep theirs.
+                    message = Regex.Replace(message, "href=\"(?![a-zA-Z][a-zA-Z0-9+.-]*:|#)", m => "href=\"" + url + "/");
+                    message = Regex.Replace(message, "src=\"(?![a-zA-Z][a-zA-Z0-9+.-]*:|#)", m => "src=\"" + url + "/");
+                    message = Regex.Replace(message, "href='(?![a-zA-Z][a-zA-Z0-9+.-]*:|#)", m => "href='" + url + "/");
+                    message = Regex.Replace(message, "src='(?![a-zA-Z][a-zA-Z0-9+.-]*:|#)", m => "src='" + url + "/");
                     message = message.Replace("[COMWEB_CONTROL]", "<script src=\"/Center/JS/control.js\" type=\"text/javascript\"></script>");
                     message = message.Replace("[COMWEB_PIGEON]", "<script src=\"/Center/JS/pigeon.js\" type=\"text/javascript\"></script>");
                     message = message.Replace("[COMWEB_MOOTOOLS]", "<script src=\"/Center/JS/mootools-core-1.4.1.js\" type=\"text/javascript\"></script>");
@@ -386,7 +398,8 @@ namespace Center.COM_WEB.Classe
             EvaluationTermined,
             IncorrectProject,
             LocatifTermined,
-            LocatifOfflineDepassed
+            LocatifOfflineDepassed,
+            ServerInaccessible
         }
         #endregion Méthodes privées
     }

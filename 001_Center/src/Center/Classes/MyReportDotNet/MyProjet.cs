@@ -302,7 +302,7 @@ namespace Center.Classes.MyReportDotNet
 
         internal void ApplyUserAttributes(string aAttributs, string aLogin)
         {
-            TmrUtilisateur lUtilisateur = this.FindUser("");
+            TmrUtilisateur lUtilisateur = this.FindUser(this.GetUserName());
             lUtilisateur.AttributList.Delimiter = ';';
             lUtilisateur.AttributList.QuoteChar = '"';
             lUtilisateur.AttributList.DelimitedText = aAttributs;

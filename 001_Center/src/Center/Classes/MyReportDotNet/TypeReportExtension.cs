@@ -46,6 +46,10 @@ namespace Center.Classes.MyReportDotNet
                     return "ZoneCelluleSimple";
                 case EnumTypeReport.ListeDeroulante:
                     return "ZoneListeDeroulante";
+                case EnumTypeReport.ZoneSurChamp:
+                    return "ZoneSurChamp";
+                case EnumTypeReport.ZoneLibre:
+                    return "ZoneLibre";
                 case EnumTypeReport.Invite:
                     return "ZoneSaisie";
                 case EnumTypeReport.Camembert:
