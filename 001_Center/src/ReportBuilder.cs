@@ -153,7 +153,7 @@ static partial class ReportBuilder
             if (visibleLevels[filter.ColumnIndex])
             {
                 var tooltip = group.amw().asx(label, filter.ColumnIndex);
-                builder.Append("\t<category label='" + label + "' centerLabel='" + ReportCell.asx(GetFirstCell(group).asz()[0], valueFormat) + "' tooltext='" + tooltip + "' />" + Environment.NewLine);
+                builder.Append("\t<category label='" + label + "' centerLabel='" + ReportCell.asx(GetFirstCell(group).asz()[0], valueFormat) + "' tooltext='" + tooltip + "'>" + Environment.NewLine);
                 builder.Append("\t\t\t\t\t\t\t\t\t<dataset seriesName='" + tooltip + "'");
                 builder.Append(datasetAttributes);
 
@@ -183,12 +183,11 @@ static partial class ReportBuilder
                 builder.Append(BuildCategories(context, group.cyj().Where(filter.ChildFilter ?? (filter.ChildFilter = filter.IsIncluded)).ToList(), visibleLevels, lastLevel, filter.ColumnIndex + 1, valueFormat, datasetAttributes, id));
             }
 
-            // This closing pair matches only the opening written above for a visible level; both
-            // checks must use the same condition or the XML is unbalanced.
+            // This closing tag matches only the category opened above for a visible level, around
+            // its children; both checks must use the same condition or the XML is unbalanced.
             if (visibleLevels[filter.ColumnIndex])
             {
                 builder.Append("\t\t\t\t\t</category>");
-                builder.Append("\t\t\t\t</categories>");
             }
         }
 
@@ -275,13 +274,14 @@ static partial class ReportBuilder
                     builder.Append(BuildValueLabels(context, valueGroup.cyj(), cell, visibleLevels, valueIndex, 0, level, values[valueIndex].bit(), values[valueIndex].daa(), withMarker));
                 }
 
+                // The category opened for the value is closed, then its categories or dataset.
                 if (asCategories)
                 {
-                    builder.Append("\t\t\t</category>" + Environment.NewLine);
+                    builder.Append("\t\t\t</category></categories>" + Environment.NewLine);
                 }
                 else
                 {
-                    builder.Append("\t\t\t</dataset>" + Environment.NewLine);
+                    builder.Append("\t\t\t</category></dataset>" + Environment.NewLine);
                 }
             }
         }
@@ -336,9 +336,9 @@ static partial class ReportBuilder
         {
             if (visibleLevels[level] || level == levelCount - 1)
             {
-                // Escaped newlines and quotes from the label text are turned back into real
-                // characters before writing.
-                var label = group.amw().asx(context, visibleLevels).Replace("\\n", "\n").Replace("\\'", "'");
+                // Escaped newlines from the label text are turned back into real characters, and
+                // escaped quotes into &#39;, which the single-quoted attribute can hold.
+                var label = group.amw().asx(context, visibleLevels).Replace("\\n", "\n").Replace("\\'", "&#39;");
 
                 // Undefined and overall placeholders are kept out of the axis labels, so the
                 // labels can be fewer than the value entries.

@@ -313,7 +313,7 @@ internal sealed partial class ReportCell : IEquatable<ReportCell>
         }
         if (left.GetFirstGroup().Length != right.GetFirstGroup().Length)
         {
-            return true;
+            return false;
         }
         for (int i = 0; i < left.GetFirstGroup().Length; i++)
         {

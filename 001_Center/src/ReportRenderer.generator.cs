@@ -757,15 +757,15 @@ internal static class ReportRenderer
         return html;
     }
     /// <summary>
-    /// Turns a current-culture number into a culture-free form. The decimal separator is swapped
-    /// before group separators are stripped, so a replacement equal to the group separator
+    /// Turns a current-culture number into a culture-free form. Group separators are stripped
+    /// before the decimal separator is swapped, so a replacement equal to the group separator
     /// survives. For example, "1.234,5" under a culture using ',' for decimals loses the '.' and
     /// keeps the swapped separator between 1234 and 5.
     /// </summary>
     private static string NormalizeNumber(string value)
     {
-        var result = value.Replace(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, StringTable.GetString(503622713));
-        result = result.Replace(CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator, string.Empty);
+        var result = value.Replace(CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator, string.Empty);
+        result = result.Replace(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, StringTable.GetString(503622713));
         return result;
     }
 }

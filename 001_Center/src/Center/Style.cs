@@ -247,7 +247,7 @@ namespace Center
                 }
 
                 // When the correspondence border is off, the value format's differences are also
-                // added, but without its border shorthand.
+                // added, but without its border properties.
                 if (((mrFormatCellule.TDispositionCelluleType)value) == mrFormatCellule.TDispositionCelluleType.MetierCarteBordureCorrespondance && report.GetFormat(mrFormatCellule.TDispositionCelluleType.MetierCarteBordureCorrespondance).IsBordureActive.Value == false)
                 {
                     Classes.GestionStyles.StyleFormat styleGroupeOrigine2 = GetInputCSSStyleFormat(report.GetFormat(mrFormatCellule.TDispositionCelluleType.MetierCarteValeur), report.GetTitle(), false); // Valeur
@@ -260,10 +260,9 @@ namespace Center
 
                             if (nouveauItemCss != null)
                             {
-                                // Only properties starting with exactly "border:" are removed; the
-                                // side properties written by this class begin "border-top ",
-                                // "border-left " and so on.
-                                nouveauItemCss.Proprietes.RemoveWhere(p => p.StartsWith("border:"));
+                                // The side properties written by this class begin "border-top ",
+                                // "border-left " and so on, so every property starting "border" is removed.
+                                nouveauItemCss.Proprietes.RemoveWhere(p => p.StartsWith("border"));
                                 nouveauItemCss.Nom = stylescontainer.DispositionCelluleTypeStyles[index].GenerateCssClassName(nouveauItemCss, "delta");
 
                                 stylescontainer.DeltaGeneral.Add(nouveauItemCss);
@@ -326,9 +325,9 @@ namespace Center
                     chaine += "underline";
                 }
 
-                if (myFormat.IsSouligne.Value && !myFormat.IsBarre.Value)
+                if (myFormat.IsSouligne.Value && myFormat.IsBarre.Value)
                 {
-                    chaine += ";";
+                    chaine += " ";
                 }
 
                 if (myFormat.IsBarre.Value)
@@ -336,7 +335,7 @@ namespace Center
                     chaine += "line-through";
                 }
 
-                style.Proprietes.Add(chaine);
+                style.Proprietes.Add(chaine + ";");
             }
 
             style.Proprietes.Add("vertical-align:middle;");
@@ -427,12 +426,12 @@ namespace Center
 
             // The "_TD" and "_Lien" classes are produced in every mode, including title mode.
             Classes.GestionStyles.StyleCss cellule = new Classes.GestionStyles.StyleCss(nom + "_TD", "_TD", indexBordure, false);
-            cellule.Proprietes.Add("display: table-cell");
+            cellule.Proprietes.Add("display: table-cell;");
             cellule.Proprietes.Add("color:" + myFormat.CouleurTexteHTML + ";");
             stylecss.Add(cellule);
 
             Classes.GestionStyles.StyleCss lien = new Classes.GestionStyles.StyleCss(nom + "_Lien", "_Lien", indexBordure, false);
-            lien.Proprietes.Add("text-decoration:none");
+            lien.Proprietes.Add("text-decoration:none;");
             stylecss.Add(lien);
 
             return stylecss;
@@ -447,7 +446,7 @@ namespace Center
             switch (mrBordureType)
             {
                 case mrConstante.TEpaisseurBordureType.TEpaisseurBordure_Aucune:
-                    return "0px solid transparent";
+                    return "0px solid transparent;";
                 case mrConstante.TEpaisseurBordureType.TEpaisseurBordure_Fine:
                     return "1px solid " + couleurHTML + ";";
                 case mrConstante.TEpaisseurBordureType.TEpaisseurBordure_Moyenne:
@@ -455,7 +454,7 @@ namespace Center
                 case mrConstante.TEpaisseurBordureType.TEpaisseurBordure_Epaisse:
                     return "3px solid " + couleurHTML + ";";
                 default:
-                    return "0px solid transparent";
+                    return "0px solid transparent;";
             }
         }
 
