@@ -27,6 +27,10 @@ internal static class PasswordValidator
         catch
         {
         }
+        finally
+        {
+            entry.Dispose();
+        }
         return authenticated;
     }
 }

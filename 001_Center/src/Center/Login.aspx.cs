@@ -68,7 +68,7 @@ namespace Center
                     lbSessionExpire.Text = StringTable.GetString(503642080);
                 }
             }
-            else if (Request.QueryString[StringTable.GetString(503626661)] != null)
+            if (Request.QueryString[StringTable.GetString(503626661)] != null)
             {
                 string projet = HttpUtility.UrlDecode(Request.QueryString[StringTable.GetString(503626661)]);
                 lbSessionExpire.Text = string.Format(Traduction.rs_ProjetPrevisuInconnu, projet);

@@ -98,7 +98,7 @@ namespace Center.Classes.Serialisation.Classe
 
         public string ChampsFormate
         {
-            get { return (String.IsNullOrEmpty(_format)) ? String.Format("Id = [[{0}]] Editeur = [[{1}]] Produit = [[{2}]] Gamme = [[{3}]] Nombre = [[{4}]]", _id, _editeur, _supportedProducts[_produit], _gamme, _nombre) : String.Format(_format, _id, _editeur, _supportedProducts[_produit], _gamme, _nombre); }
+            get { return (String.IsNullOrEmpty(_format)) ? String.Format("Id = [[{0}]] Editeur = [[{1}]] Produit = [[{2}]] Gamme = [[{3}]] Nombre = [[{4}]]", _id, _editeur, GetLibelleProduit(_produit), _gamme, _nombre) : String.Format(_format, _id, _editeur, GetLibelleProduit(_produit), _gamme, _nombre); }
         }
 
         public long Id
