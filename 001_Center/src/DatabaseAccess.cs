@@ -7,14 +7,13 @@ using MyGlobal.FW.MyEditeur.MyEnum;
 using MyGlobal.MyEditeur;
 using DatabaseConnection = DbConnector<Mono.Data.Sqlite.SqliteConnection, Mono.Data.Sqlite.SqliteCommand>;
 
-internal sealed class DatabaseAccess : WebServiceProxy
+internal sealed class DatabaseAccess : ComWebDatabase
 {
     private readonly DatabaseConnection connection;
 
     public DatabaseAccess(string source, bool useFirstFile)
     {
-        bool flag = useFirstFile;
-        if (flag)
+        if (useFirstFile)
         {
             connection = CreateConnection(source, StringTable.Get(503619745), withPassword: false);
             return;
@@ -25,9 +24,8 @@ internal sealed class DatabaseAccess : WebServiceProxy
 
     private DatabaseConnection CreateConnection(string source, string suffix, bool withPassword)
     {
-        bool flag2 = withPassword;
         DatabaseConnection result;
-        if (flag2)
+        if (withPassword)
         {
             result = new DatabaseConnection(StringTable.Get(503619712) + source + suffix + StringTable.Get(503619731), new KeyValuePair<string, string>(StringTable.Get(503627595), MyDES.Crypter(StringTable.Get(503627610))));
         }
@@ -47,17 +45,15 @@ internal sealed class DatabaseAccess : WebServiceProxy
     {
         object obj = connection.ExecuteScalar(StringTable.Get(503627755));
         message = string.Empty;
-        bool flag = obj == null;
         bool result;
-        if (flag)
+        if (obj == null)
         {
             message = string.Format(Traduction.rs_GuidCenterNonConfigure, Editeur.NomProduits[EnumProduit.Center]);
             result = false;
         }
         else
         {
-            bool flag2 = !obj.Equals(guid);
-            if (flag2)
+            if (!obj.Equals(guid))
             {
                 message = string.Format(Traduction.rs_GuidCenterIncorrect, Editeur.NomProduits[EnumProduit.Center]);
                 result = false;
@@ -79,21 +75,18 @@ internal sealed class DatabaseAccess : WebServiceProxy
         alreadyPresent = false;
         message = string.Empty;
         object id = connection.ExecuteScalar(StringTable.Get(503627734) + Escape(login) + StringTable.Get(503622522));
-        bool flag2 = id != null;
-        if (flag2)
+        if (id != null)
         {
             t = connection.ExecuteScalar(StringTable.Get(503627651) + Escape(login) + StringTable.Get(503622522));
         }
 
-        bool flag3 = t != null;
-        if (flag3)
+        if (t != null)
         {
             text = t.ToString();
         }
 
-        bool flag4 = id != null && text != string.Empty;
         string result;
-        if (flag4)
+        if (id != null && text != string.Empty)
         {
             alreadyPresent = true;
             message = Traduction.rs_LoginEtGuidDejaPresent;
@@ -106,8 +99,7 @@ internal sealed class DatabaseAccess : WebServiceProxy
                 guid = Guid.NewGuid();
                 t = connection.ExecuteScalar(StringTable.Get(503627391) + guid + StringTable.Get(503622522));
             } while (t != null);
-            bool flag5 = id != null;
-            if (flag5)
+            if (id != null)
             {
                 connection.ExecuteNonQuery(StringTable.Get(503627306) + guid + StringTable.Get(503627272) + Escape(login) + StringTable.Get(503622522));
             }
@@ -125,9 +117,8 @@ internal sealed class DatabaseAccess : WebServiceProxy
     public string GetGuid()
     {
         object obj = connection.ExecuteScalar(StringTable.Get(503627755));
-        bool flag = obj == null;
         string result;
-        if (flag)
+        if (obj == null)
         {
             result = string.Empty;
         }
@@ -143,8 +134,7 @@ internal sealed class DatabaseAccess : WebServiceProxy
     {
         object obj = connection.ExecuteScalar(StringTable.Get(503627755));
         Guid guid = Guid.NewGuid();
-        bool flag = obj == null;
-        if (flag)
+        if (obj == null)
         {
             connection.ExecuteNonQuery(StringTable.Get(503627459) + guid + StringTable.Get(503627466));
         }
@@ -153,16 +143,14 @@ internal sealed class DatabaseAccess : WebServiceProxy
             connection.ExecuteNonQuery(StringTable.Get(503627447) + guid + StringTable.Get(503627115));
         }
 
-        string result = guid.ToString();
-        return result;
+        return guid.ToString();
     }
 
-    public string GetPrimaryKey()
+    public string GetServerUrl()
     {
         object obj = connection.ExecuteScalar(StringTable.Get(503627082));
-        bool flag = obj == null;
         string result;
-        if (flag)
+        if (obj == null)
         {
             result = string.Empty;
         }
@@ -174,12 +162,11 @@ internal sealed class DatabaseAccess : WebServiceProxy
         return result;
     }
 
-    public string GetSecondaryKey()
+    public string GetPublicUrl()
     {
         object obj = connection.ExecuteScalar(StringTable.Get(503627060));
-        bool flag = obj == null;
         string result;
-        if (flag)
+        if (obj == null)
         {
             result = string.Empty;
         }
@@ -191,48 +178,44 @@ internal sealed class DatabaseAccess : WebServiceProxy
         return result;
     }
 
-    public void SetPrimaryKey(string key)
+    public void SetServerUrl(string url)
     {
         object obj = connection.ExecuteScalar(StringTable.Get(503627082));
-        bool flag = obj == null;
-        if (flag)
+        if (obj == null)
         {
-            connection.ExecuteNonQuery(StringTable.Get(503627253) + Escape(key) + StringTable.Get(503627466));
+            connection.ExecuteNonQuery(StringTable.Get(503627253) + Escape(url) + StringTable.Get(503627466));
         }
         else
         {
-            connection.ExecuteNonQuery(StringTable.Get(503627447) + Escape(key) + StringTable.Get(503627192));
+            connection.ExecuteNonQuery(StringTable.Get(503627447) + Escape(url) + StringTable.Get(503627192));
         }
     }
 
-    public void SetSecondaryKey(string key)
+    public void SetPublicUrl(string url)
     {
         object obj = connection.ExecuteScalar(StringTable.Get(503627060));
-        bool flag = obj == null;
-        if (flag)
+        if (obj == null)
         {
-            connection.ExecuteNonQuery(StringTable.Get(503627142) + Escape(key) + StringTable.Get(503627466));
+            connection.ExecuteNonQuery(StringTable.Get(503627142) + Escape(url) + StringTable.Get(503627466));
         }
         else
         {
-            connection.ExecuteNonQuery(StringTable.Get(503627447) + Escape(key) + StringTable.Get(503626816));
+            connection.ExecuteNonQuery(StringTable.Get(503627447) + Escape(url) + StringTable.Get(503626816));
         }
     }
 
-    public string GetGuidForLogin(string login, out string message)
+    public string GetLoginForGuid(string guid, out string message)
     {
         object obj;
-        bool flag = !CanConnect(out message);
         string result;
-        if (flag)
+        if (!CanConnect(out message))
         {
             result = string.Empty;
         }
         else
         {
-            obj = connection.ExecuteScalar(StringTable.Get(503626789) + Escape(login) + StringTable.Get(503622522));
-            bool flag2 = obj == null;
-            if (flag2)
+            obj = connection.ExecuteScalar(StringTable.Get(503626789) + Escape(guid) + StringTable.Get(503622522));
+            if (obj == null)
             {
                 result = string.Empty;
             }
@@ -260,20 +243,20 @@ internal sealed class DatabaseAccess : WebServiceProxy
         return dataTable;
     }
 
-    public void SaveRecord(string first, string second, string third, string fourth, bool flag2, string last)
+    public void SaveRecord(string login, string projectName, string reportName, string userAttributes, bool success, string message)
     {
         if (!connection.CanConnect(out var _))
         {
             return;
         }
 
-        if (flag2)
+        if (success)
         {
-            connection.ExecuteNonQuery(StringTable.Get(503626942) + Escape(first) + StringTable.Get(503627504) + Escape(second) + StringTable.Get(503627504) + Escape(third) + StringTable.Get(503626911) + Escape(fourth) + StringTable.Get(503626618) + Escape(last) + StringTable.Get(503627466));
+            connection.ExecuteNonQuery(StringTable.Get(503626942) + Escape(login) + StringTable.Get(503627504) + Escape(projectName) + StringTable.Get(503627504) + Escape(reportName) + StringTable.Get(503626911) + Escape(userAttributes) + StringTable.Get(503626618) + Escape(message) + StringTable.Get(503627466));
         }
         else
         {
-            connection.ExecuteNonQuery(StringTable.Get(503626942) + Escape(first) + StringTable.Get(503627504) + Escape(second) + StringTable.Get(503627504) + Escape(third) + StringTable.Get(503626911) + Escape(fourth) + StringTable.Get(503626615) + Escape(last) + StringTable.Get(503627466));
+            connection.ExecuteNonQuery(StringTable.Get(503626942) + Escape(login) + StringTable.Get(503627504) + Escape(projectName) + StringTable.Get(503627504) + Escape(reportName) + StringTable.Get(503626911) + Escape(userAttributes) + StringTable.Get(503626615) + Escape(message) + StringTable.Get(503627466));
         }
     }
 
