@@ -4,9 +4,9 @@ using System.Text;
 using System.Web;
 
 /// <summary>
-/// The site's activity log: one tab-separated line per event in App_Data/ActivityLog.txt. Log and
-/// Write (and JournaliserConnection / JournaliserException) take either a request and the fields of
-/// a connection event, or a message and its details with an error flag.
+/// The site's activity log: one tab-separated line per event in App_Data/ActivityLog.txt. Write
+/// takes either a request and the fields of a connection event, or a message and its details with
+/// an error flag.
 /// </summary>
 internal static class ActivityLog
 {
@@ -16,29 +16,17 @@ internal static class ActivityLog
     internal static string CheminFichier => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "App_Data", "ActivityLog.txt");
 
     /// <summary>A connection event: who, from where, in which session, what and with what result.</summary>
-    internal static void Log(HttpRequest request, string sessionId, string utilisateur, string categorie, string action, string resultat, string raison, string projet)
+    internal static void Write(HttpRequest request, string sessionId, string utilisateur, string categorie, string action, string resultat, string raison, string projet)
     {
         string adresse = request == null ? string.Empty : request.UserHostAddress;
         Ecrire("CONNEXION", adresse, sessionId, utilisateur, categorie, action, resultat, raison, projet);
     }
 
     /// <summary>A message with up to five details; isErreur marks it as an error.</summary>
-    internal static void Log(string message, string detail1, string detail2, string detail3, string detail4, bool isErreur, string detail5)
+    internal static void Write(string message, string detail1, string detail2, string detail3, string detail4, bool isErreur, string detail5)
     {
         Ecrire(isErreur ? "ERREUR" : "INFO", message, detail1, detail2, detail3, detail4, detail5);
     }
-
-    internal static void Write(HttpRequest request, string sessionId, string utilisateur, string categorie, string action, string resultat, string raison, string projet)
-        => Log(request, sessionId, utilisateur, categorie, action, resultat, raison, projet);
-
-    internal static void Write(string message, string detail1, string detail2, string detail3, string detail4, bool isErreur, string detail5)
-        => Log(message, detail1, detail2, detail3, detail4, isErreur, detail5);
-
-    internal static void JournaliserConnection(HttpRequest request, string sessionId, string utilisateur, string categorie, string action, string resultat, string raison, string projet)
-        => Log(request, sessionId, utilisateur, categorie, action, resultat, raison, projet);
-
-    internal static void JournaliserException(string message, string detail1, string detail2, string detail3, string detail4, bool isErreur, string detail5)
-        => Log(message, detail1, detail2, detail3, detail4, isErreur, detail5);
 
     private static void Ecrire(params string[] champs)
     {

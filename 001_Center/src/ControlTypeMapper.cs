@@ -15,62 +15,61 @@ internal static class ControlTypeMapper
     internal static DisplayMode ParseControlType(string value)
     {
         DisplayMode result;
-        string text = value;
-        if (text == "R84S42S26")
+        if (value == "R84S42S26")
         {
             result = DisplayMode.TableauCroise;
         }
         else
         {
-            if (text == "R84S42S27")
+            if (value == "R84S42S27")
             {
                 result = DisplayMode.Listing;
             }
             else
             {
-                if (text == "R84S42S28")
+                if (value == "R84S42S28")
                 {
                     result = DisplayMode.Cellule;
                 }
                 else
                 {
-                    if (text == "R84S42S29")
+                    if (value == "R84S42S29")
                     {
                         result = DisplayMode.ZoneLibre;
                     }
                     else
                     {
-                        if (text == "R84S42S30")
+                        if (value == "R84S42S30")
                         {
                             result = DisplayMode.ZoneSurChamp;
                         }
                         else
                         {
-                            if (text == "R84S42S31")
+                            if (value == "R84S42S31")
                             {
                                 result = DisplayMode.ListeDeroulante;
                             }
                             else
                             {
-                                if (text == "R84S42S33")
+                                if (value == "R84S42S33")
                                 {
                                     result = DisplayMode.Invite;
                                 }
                                 else
                                 {
-                                    if (text == "R84S42S34")
+                                    if (value == "R84S42S34")
                                     {
                                         result = DisplayMode.Camembert;
                                     }
                                     else
                                     {
-                                        if (text == "R84S42S35")
+                                        if (value == "R84S42S35")
                                         {
                                             result = DisplayMode.Graphique;
                                         }
                                         else
                                         {
-                                            if (text == "R84S42S36")
+                                            if (value == "R84S42S36")
                                             {
                                                 result = DisplayMode.Jauge;
                                             }
@@ -78,7 +77,7 @@ internal static class ControlTypeMapper
                                             {
                                                 // Codes are distinct, so the order of these tests
                                                 // does not change the result.
-                                                if (text == "R84S42S32")
+                                                if (value == "R84S42S32")
                                                 {
                                                     result = DisplayMode.Titre;
                                                 }

@@ -36,18 +36,18 @@ internal sealed partial class DbConnector<T0, T1> : IConnecteurBase where T0 : D
     private void Execute<V>(string query, CommandKind kind, out V result)
     {
         result = default(V);
-        using (T0 t = new T0())
+        using (T0 connection = new T0())
         {
-            t.ConnectionString = resolveConnectionString(ConnectionString);
-            t.Open();
-            using (T1 t2 = new T1())
+            connection.ConnectionString = resolveConnectionString(ConnectionString);
+            connection.Open();
+            using (T1 command = new T1())
             {
-                t2.Connection = t;
-                t2.CommandText = query;
+                command.Connection = connection;
+                command.CommandText = query;
                 if (kind == CommandKind.NonQuery)
                 {
                     // The row count is boxed and cast back, which only works when V is int.
-                    result = (V)(object)t2.ExecuteNonQuery();
+                    result = (V)(object)command.ExecuteNonQuery();
                 }
                 else
                 {
@@ -57,25 +57,25 @@ internal sealed partial class DbConnector<T0, T1> : IConnecteurBase where T0 : D
                     }
                     // A direct unboxing cast; a null result gives default for reference types and
                     // throws for value types other than nullable ones.
-                    result = (V)t2.ExecuteScalar();
+                    result = (V)command.ExecuteScalar();
                 }
             }
         }
     }
     private void Read(string query, Action<IDataReader> actionLectureData, Func<IDataReader, bool> predicateBreak)
     {
-        using (T0 t = new T0())
+        using (T0 connection = new T0())
         {
-            t.ConnectionString = resolveConnectionString(ConnectionString);
-            t.Open();
-            using (T1 t2 = new T1())
+            connection.ConnectionString = resolveConnectionString(ConnectionString);
+            connection.Open();
+            using (T1 command = new T1())
             {
-                t2.Connection = t;
-                t2.CommandText = query;
+                command.Connection = connection;
+                command.CommandText = query;
                 // With no row callback the query is not executed at all.
                 if (actionLectureData != null)
                 {
-                    using (IDataReader dataReader = t2.ExecuteReader())
+                    using (IDataReader dataReader = command.ExecuteReader())
                     {
                         if (predicateBreak == null)
                         {
@@ -102,15 +102,13 @@ internal sealed partial class DbConnector<T0, T1> : IConnecteurBase where T0 : D
     {
         int result;
         Execute<int>(query, CommandKind.NonQuery, out result);
-        var num = result;
-        return num;
+        return result;
     }
     public object ExecuteScalar(string query)
     {
         object result;
         Execute(query, CommandKind.Scalar, out result);
-        var result_ = result;
-        return result_;
+        return result;
     }
     /// <summary>
     /// Only tries to open the connection; any failure is turned into false plus a message, and
@@ -130,25 +128,25 @@ internal sealed partial class DbConnector<T0, T1> : IConnecteurBase where T0 : D
                 connection.Open();
                 result = true;
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
-                Exception e2 = e1;
+                Exception erreur = ex;
                 string erreurPrecedente = string.Empty;
                 do
                 {
                     // Walks the inner exceptions and joins their messages with a separator,
                     // skipping empty messages and a message equal to the one just before it.
-                    if (!string.IsNullOrEmpty(e2.Message) && e2.Message != erreurPrecedente)
+                    if (!string.IsNullOrEmpty(erreur.Message) && erreur.Message != erreurPrecedente)
                     {
                         if (!string.IsNullOrEmpty(erreurPrecedente))
                         {
                             erreurs += StringTable.Get(503625773);
                         }
-                        erreurs += (erreurPrecedente = e2.Message);
+                        erreurs += (erreurPrecedente = erreur.Message);
                     }
-                    e2 = e2.InnerException;
+                    erreur = erreur.InnerException;
                 }
-                while (e2 != null);
+                while (erreur != null);
             }
         }
         return result;

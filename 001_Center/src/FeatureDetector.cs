@@ -14,16 +14,14 @@ internal static class FeatureDetector
 
     static FeatureDetector()
     {
-        Boolean flag;
         try
         {
-            flag = Type.GetType(StringTable.aqn(503623336)) != null;
+            isAvailable = Type.GetType(StringTable.aqn(503623336)) != null;
         }
         catch
         {
-            flag = false;
+            isAvailable = false;
         }
-        isAvailable = flag;
     }
 
     public static Boolean IsAvailable() => isAvailable;

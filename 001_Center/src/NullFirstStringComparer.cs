@@ -10,13 +10,10 @@ internal sealed class NullFirstStringComparer : IComparer<string>
 
     public int Compare(string first, string second)
     {
-        bool flag = first == StringTable.Get(503624934);
-        bool flag2;
         int result;
-        if (flag)
+        if (first == StringTable.Get(503624934))
         {
-            flag2 = second == StringTable.Get(503624934);
-            if (flag2)
+            if (second == StringTable.Get(503624934))
             {
                 result = 0;
             }
@@ -27,8 +24,7 @@ internal sealed class NullFirstStringComparer : IComparer<string>
         }
         else
         {
-            bool flag3 = second == StringTable.Get(503624934);
-            if (flag3)
+            if (second == StringTable.Get(503624934))
             {
                 result = 1;
             }

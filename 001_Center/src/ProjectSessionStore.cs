@@ -14,14 +14,12 @@ internal static class ProjectSessionStore
 {
     private static string BuildKey(string key)
     {
-        string cacheKey = "PROJ_" + key;
-        return cacheKey;
+        return "PROJ_" + key;
     }
 
     private static string BuildColorKey(string projectName, string color)
     {
-        string cacheKey = "PROJ_" + projectName + "_color_" + color;
-        return cacheKey;
+        return "PROJ_" + projectName + "_color_" + color;
     }
 
     internal static void SaveToAppSession(HttpContext context, MyProjet projet, string key)
@@ -39,14 +37,12 @@ internal static class ProjectSessionStore
 
     internal static MyProjet GetFromCenterAppSession(HttpContext context, string key)
     {
-        MyProjet projet = (context.Cache[ProjectSessionStore.BuildKey(key)] != null) ? (MyProjet)context.Cache[ProjectSessionStore.BuildKey(key)] : null;
-        return projet;
+        return (context.Cache[ProjectSessionStore.BuildKey(key)] != null) ? (MyProjet)context.Cache[ProjectSessionStore.BuildKey(key)] : null;
     }
 
     internal static MyProjet GetFromCenterAppSession(HttpContext context, string projectName, string color)
     {
-        MyProjet projet = (context.Cache[ProjectSessionStore.BuildColorKey(projectName, color)] != null) ? (MyProjet)context.Cache[ProjectSessionStore.BuildColorKey(projectName, color)] : null;
-        return projet;
+        return (context.Cache[ProjectSessionStore.BuildColorKey(projectName, color)] != null) ? (MyProjet)context.Cache[ProjectSessionStore.BuildColorKey(projectName, color)] : null;
     }
 
     /// <summary>
@@ -54,8 +50,7 @@ internal static class ProjectSessionStore
     /// </summary>
     internal static bool Contains(string key)
     {
-        bool cached = HttpContext.Current.Cache[ProjectSessionStore.BuildKey(key)] != null;
-        return cached;
+        return HttpContext.Current.Cache[ProjectSessionStore.BuildKey(key)] != null;
     }
 
     /// <summary>
@@ -71,14 +66,12 @@ internal static class ProjectSessionStore
 
     private static string BuildPrefixKey(string projectName)
     {
-        string cacheKey = "PROJ_" + projectName + "_";
-        return cacheKey;
+        return "PROJ_" + projectName + "_";
     }
 
     internal static MyProjet GetCenterSystemVersionCourante(HttpContext context, string projectName)
     {
-        MyProjet projet = (context.Cache[ProjectSessionStore.BuildPrefixKey(projectName)] != null) ? (MyProjet)context.Cache[ProjectSessionStore.BuildPrefixKey(projectName)] : null;
-        return projet;
+        return (context.Cache[ProjectSessionStore.BuildPrefixKey(projectName)] != null) ? (MyProjet)context.Cache[ProjectSessionStore.BuildPrefixKey(projectName)] : null;
     }
 
     internal static void SetCenterSystemVersionCourante(HttpContext context, MyProjet projet)
@@ -96,9 +89,9 @@ internal static class ProjectSessionStore
                              select x.Key.ToString() into x
                              where x.StartsWith(prefix)
                              select x).ToList<string>();
-        foreach (string text in keys)
+        foreach (string cle in keys)
         {
-            context.Cache.Remove(text);
+            context.Cache.Remove(cle);
         }
     }
 }

@@ -10,8 +10,6 @@ internal sealed class StyleSheetProvider
 
     internal static StyleSheetProvider Instance() => instance;
 
-    internal static StyleSheetProvider GetInstance() => instance;
-
     /// <summary>The style sheets of the session, or null when none has been generated.</summary>
     internal string[] GetScriptNecessaire() => StyleManager.Singleton.Styles;
 

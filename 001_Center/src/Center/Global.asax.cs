@@ -19,7 +19,7 @@ namespace Center
 
 		protected void Application_Start(object sender, EventArgs e)
 		{
-			ActivityLog.Log("Application_Start", string.Empty, string.Empty, string.Empty, string.Empty, false, string.Empty);
+			ActivityLog.Write("Application_Start", string.Empty, string.Empty, string.Empty, string.Empty, false, string.Empty);
 			GlobalConfiguration.Configure(WebApiConfig.Register);
 			// From here on, outgoing connections made through ServicePointManager offer TLS 1.2
 			// only.
@@ -28,7 +28,7 @@ namespace Center
 
 		protected void Session_Start(object sender, EventArgs e)
 		{
-			ActivityLog.Log("Session_Start", string.Empty, string.Empty, string.Empty, string.Empty, false, string.Empty);
+			ActivityLog.Write("Session_Start", string.Empty, string.Empty, string.Empty, string.Empty, false, string.Empty);
 		}
 
 		protected void Application_BeginRequest(Object sender, EventArgs e)
@@ -37,7 +37,7 @@ namespace Center
 
 		protected void Application_Error(Object sender, EventArgs e)
 		{
-			ActivityLog.Log("Application_Error", string.Empty, string.Empty, string.Empty, string.Empty, false, string.Empty);
+			ActivityLog.Write("Application_Error", string.Empty, string.Empty, string.Empty, string.Empty, false, string.Empty);
 			string Msg = string.Format(BisRefCenter.CReference.GetValueWebConfig("SEND_MAIL_PROBLEM_OBJECT_BODY"),
 				  Environment.NewLine);
 			var lastErrorWrapper = Context.Server.GetLastError();
@@ -73,7 +73,7 @@ namespace Center
 			var customErrorsSection = (System.Web.Configuration.CustomErrorsSection)System.Web.Configuration.WebConfigurationManager.OpenWebConfiguration(System.Web.HttpContext.Current.Request.ApplicationPath)
 				.GetSection("system.web/customErrors");
 
-			ActivityLog.Log(string.Format(Msg, errorInfo), "", "", "", "", true, "");
+			ActivityLog.Write(string.Format(Msg, errorInfo), "", "", "", "", true, "");
 			// With custom errors off, or RemoteOnly on a local request, the error is left in place
 			// so ASP.NET shows its own error page.
 			if( customErrorsSection.Mode == System.Web.Configuration.CustomErrorsMode.Off ||
@@ -101,13 +101,13 @@ namespace Center
 
 		protected void Session_End(object sender, EventArgs e)
 		{
-			ActivityLog.Log("Session_End", string.Empty, string.Empty, string.Empty, string.Empty, false, string.Empty);
+			ActivityLog.Write("Session_End", string.Empty, string.Empty, string.Empty, string.Empty, false, string.Empty);
 			// Only sessions holding a project id log the session end and update the project
 			// cookie.
 			if (Session[SessionManager.IDPROJET_COOKIE] != null)
 			{
 				var idProjet = (String)Session[SessionManager.IDPROJET_COOKIE];
-				ActivityLog.Log((HttpRequest)null, Session.SessionID, idProjet, "Session", "FIN", string.Empty, string.Empty, string.Empty);
+				ActivityLog.Write((HttpRequest)null, Session.SessionID, idProjet, "Session", "FIN", string.Empty, string.Empty, string.Empty);
 				SessionManager.GarderCookie(null, idProjet, false);
 			}
 
@@ -120,7 +120,7 @@ namespace Center
 
 		protected void Application_End(object sender, EventArgs e)
 		{
-			ActivityLog.Log("Application_End", string.Empty, string.Empty, string.Empty, string.Empty, false, string.Empty);
+			ActivityLog.Write("Application_End", string.Empty, string.Empty, string.Empty, string.Empty, false, string.Empty);
 
 			// Déclenchement de la récupération de la mémoire.
 			GC.Collect();

@@ -87,12 +87,12 @@ namespace Center
         protected void HeadLoginStatus_OnLoggedOut(object sender, EventArgs e)
         {
             // Journalisation
-            ActivityLog.JournaliserConnection(Request, Session.SessionID, HttpContext.Current.User.Identity.Name, "Play2", "Déconnexion", string.Empty, string.Empty, string.Empty);
+            ActivityLog.Write(Request, Session.SessionID, HttpContext.Current.User.Identity.Name, "Play2", "Déconnexion", string.Empty, string.Empty, string.Empty);
 
             SessionManager.Logout(HttpContext.Current, null, false);
 
             // The style sheet is reset after the session ends.
-            StyleSheetProvider.GetInstance().Reset(false);
+            StyleSheetProvider.Instance().Reset(false);
         }
 
         protected override void OnInit(EventArgs e)

@@ -302,7 +302,7 @@ namespace Center
             }
             catch (Exception e)
             {
-                ActivityLog.JournaliserException(e.Message, string.Empty, string.Empty, string.Empty, string.Empty, false, string.Empty);
+                ActivityLog.Write(e.Message, string.Empty, string.Empty, string.Empty, string.Empty, false, string.Empty);
                 // The message is logged, then the original exception is rethrown with its stack
                 // intact.
                 throw;

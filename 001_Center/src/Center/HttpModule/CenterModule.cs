@@ -130,7 +130,7 @@ namespace Center.HttpModule
 				{
 					// An ended evaluation is logged, the cookie is reset and the request goes no
 					// further here.
-					ActivityLog.Log(context.Request, context.Session.SessionID, context.User.Identity.Name, "LicenceInvalide", "Réseau", "Evaluation", "(Verrou simple, Verrou flottant)", _Login);
+					ActivityLog.Write(context.Request, context.Session.SessionID, context.User.Identity.Name, "LicenceInvalide", "Réseau", "Evaluation", "(Verrou simple, Verrou flottant)", _Login);
 					SessionManager.GarderCookie(System.Web.HttpContext.Current, null, true);
 					return;
 				}
@@ -143,7 +143,7 @@ namespace Center.HttpModule
 					VerrouNommeBis.CheckLicense();
 					if (EnumEtatSerialisation.EvaluationTermine == VerrouNommeBis.GetSerialisationState())
 					{	
-						ActivityLog.Log(context.Request, context.Session.SessionID, context.User.Identity.Name, "LicenceInvalide", "Réseau", "Evaluation", "(Verrou simple)", _Login);
+						ActivityLog.Write(context.Request, context.Session.SessionID, context.User.Identity.Name, "LicenceInvalide", "Réseau", "Evaluation", "(Verrou simple)", _Login);
 						SessionManager.GarderCookie(System.Web.HttpContext.Current, null, true);
 						return;
 					}
@@ -155,7 +155,7 @@ namespace Center.HttpModule
 					VerrouFlottantBis.CheckLicense();
 					if (EnumEtatSerialisation.EvaluationTermine == VerrouFlottantBis.GetSerialisationState())
 					{
-						ActivityLog.Log(context.Request, context.Session.SessionID, context.User.Identity.Name, "LicenceInvalide", "Réseau", "Evaluation", "(Verrou flottant)", _Login);
+						ActivityLog.Write(context.Request, context.Session.SessionID, context.User.Identity.Name, "LicenceInvalide", "Réseau", "Evaluation", "(Verrou flottant)", _Login);
 						SessionManager.GarderCookie(System.Web.HttpContext.Current, null, true);
 						return;
 					}
@@ -180,22 +180,22 @@ namespace Center.HttpModule
 					var _ResultCookie = false;
 					if (_Cookie != null)
 					{
-						ActivityLog.Log("Get Cookie", _Login, context.User.Identity.Name, string.Empty, string.Empty, false, "");
+						ActivityLog.Write("Get Cookie", _Login, context.User.Identity.Name, string.Empty, string.Empty, false, "");
 						_ResultCookie = GestionCookie.ChargerProjetCookie(InitProjetQueryString);
-						ActivityLog.Log(context.Request, app.Session.SessionID, context.User.Identity.Name, "LicenceInvalide", "Réseau", string.Empty, string.Empty, string.Empty);
+						ActivityLog.Write(context.Request, app.Session.SessionID, context.User.Identity.Name, "LicenceInvalide", "Réseau", string.Empty, string.Empty, string.Empty);
 					}
 
 					//Si on trouve les informations, on passe sinon on déloge:
 					if (_ResultCookie)
 					{
-						ActivityLog.Log("Cookie ok", _Login, context.User.Identity.Name, string.Empty, string.Empty, false, "");
+						ActivityLog.Write("Cookie ok", _Login, context.User.Identity.Name, string.Empty, string.Empty, false, "");
 						// The flag tells later code in this request that the project came from the
 						// cookie; Items.Add throws if the key already exists.
 						context.Items.Add("sgmp", true);
 					}
 					else
 					{
-						ActivityLog.Log("No Cookie", _Login, context.User.Identity.Name, string.Empty, string.Empty, false, "");
+						ActivityLog.Write("No Cookie", _Login, context.User.Identity.Name, string.Empty, string.Empty, false, "");
 						SessionManager.GarderCookie(System.Web.HttpContext.Current, null, true);
 					}
 				}

@@ -18,8 +18,7 @@ namespace Center.Classes.Helper
         public ResultEmbeddedToken(bool isSuccess, string token, string errorMessage)
             : base(isSuccess, errorMessage)
         {
-            bool flag = !string.IsNullOrEmpty(token);
-            if (flag)
+            if (!string.IsNullOrEmpty(token))
             {
                 this.Token = token;
             }
