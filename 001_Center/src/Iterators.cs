@@ -15,10 +15,10 @@ internal static partial class Iterators {
         return TmrList1ToListMyReport(source);
     }
     internal static System.Collections.Generic.IEnumerable<Center.Classes.MyReportDotNet.MyTableau> AsEnumerable(this mrMoteurDimension.TmrTableauSimple[] source) {
-        return TooGlobl_TableauToList(source);
+        return TableauToList(source);
     }
     internal static System.Collections.Generic.IEnumerable<TableItem> AsEnumerable(this mrChampReport.TmrChampReportList source) {
-        return TmrList1ToListGP(source);
+        return TmrList1ToListTableItem(source);
     }
     internal static System.Collections.Generic.IEnumerable<string> AsEnumerable(this mrCouleur.TmrCouleurList source) {
         return TmrList1ToListHtml(source);
@@ -30,21 +30,20 @@ internal static partial class Iterators {
         return TmrList1ToListTaille(source);
     }
     internal static System.Collections.Generic.IEnumerable<Center.Classes.MyReportDotNet.MyEnregistrement> AsEnumerable(this mrMoteurDimension.TmrEnregistrementList source) {
-        return TooGlobl_TableauToList(source);
+        return TableauToList(source);
     }
     internal static System.Collections.Generic.IEnumerable<int> AsEnumerable(this mrMoteurDimension.TmrIndexList source) {
         return TListToListIndex(source);
     }
     internal static System.Collections.Generic.IEnumerable<string> AsEnumerable(this Borland.Vcl.TStringList source) {
-        return TooGlobl_TmrList1ToListString(source);
+        return TmrList1ToListString(source);
     }
     /// <summary>
     /// The &amp;&amp; operator evaluates IsChecked first, so unchecked fields are never cast. A
     /// checked field that is not a TmrChampBI throws InvalidCastException.
     /// </summary>
     internal static bool IsCheckedAndVisible(mrChampReport.TmrChampReport champ) {
-        bool result = champ.IsChecked && ((mrChampBI.TmrChampBI)champ).IsVisible;
-        return result;
+        return champ.IsChecked && ((mrChampBI.TmrChampBI)champ).IsVisible;
     }
     /// <summary>
     /// Names are compared with string ==, which is an exact, case-sensitive match. An unknown name

@@ -3,11 +3,11 @@ namespace Center.Classes
 {
 	public static partial class Convertisseur
 	{
-		public static IEnumerable<Colonne> ToColonnes(this IEnumerable<MyFusion> bpn, List<MyReport_> bpp)
+		public static IEnumerable<Colonne> ToColonnes(this IEnumerable<MyFusion> aFusions, List<MyReport_> aReports)
 		{
 			// Work on a copy so removals leave the caller's sequence untouched.
-			List<MyFusion> x = bpn.ToList();
-			while (CollectionHelper.HasElements(x))
+			List<MyFusion> restantes = aFusions.ToList();
+			while (CollectionHelper.HasElements(restantes))
 			{
 				List<MyFusion> myFusions = new List<MyFusion>();
 				MyFusion myFusion;
@@ -17,16 +17,16 @@ namespace Center.Classes
 				{
 					if (myFusions.Count == 0)
 					{
-						myFusion = x.First<MyFusion>();
+						myFusion = restantes.First<MyFusion>();
 					}
 					else
 					{
-						myFusion = x.FirstOrDefault<MyFusion>(mFi => MemeColonne(mFi, myFusions));
+						myFusion = restantes.FirstOrDefault<MyFusion>(mFi => MemeColonne(mFi, myFusions));
 					}
 					if (myFusion != null)
 					{
 						myFusions.Add(myFusion);
-						x.Remove(myFusion);
+						restantes.Remove(myFusion);
 					}
 				}
 				while (myFusion != null);
@@ -39,14 +39,14 @@ namespace Center.Classes
 				// Several blocks are split into rows recursively; a single block is a leaf.
 				if (myFusions.Count > 1)
 				{
-					colonne.Lignes.AddRange(myFusions.ToLignes(bpp));
+					colonne.Lignes.AddRange(myFusions.ToLignes(aReports));
 					colonne.Taille = colonne.Lignes.First<Ligne>().Taille;
 				}
 				else
 				{
 					MyFusion fusion = myFusions.First<MyFusion>();
 					// Report stays null when no report matches the block.
-					colonne.Report = bpp.FirstOrDefault<MyReport_>(r => CorrespondAuReport(r, fusion));
+					colonne.Report = aReports.FirstOrDefault<MyReport_>(r => CorrespondAuReport(r, fusion));
 					colonne.Taille = fusion.rowCount;
 				}
 				colonne.Lignes.Sort((Ligne c, Ligne d) => c.Position.CompareTo(d.Position));
@@ -54,10 +54,10 @@ namespace Center.Classes
 			}
 		}
 
-		public static IEnumerable<Ligne> ToLignes(this IEnumerable<MyFusion> bpn, List<MyReport_> bpp)
+		public static IEnumerable<Ligne> ToLignes(this IEnumerable<MyFusion> aFusions, List<MyReport_> aReports)
 		{
-			List<MyFusion> x = bpn.ToList();
-			while (CollectionHelper.HasElements(x))
+			List<MyFusion> restantes = aFusions.ToList();
+			while (CollectionHelper.HasElements(restantes))
 			{
 				List<MyFusion> myFusions = new List<MyFusion>();
 				MyFusion myFusion;
@@ -65,33 +65,33 @@ namespace Center.Classes
 				{
 					if (myFusions.Count == 0)
 					{
-						myFusion = x.First<MyFusion>();
+						myFusion = restantes.First<MyFusion>();
 					}
 					else
 					{
-						myFusion = x.FirstOrDefault<MyFusion>(mFi => MemeLigne(mFi, myFusions));
+						myFusion = restantes.FirstOrDefault<MyFusion>(mFi => MemeLigne(mFi, myFusions));
 					}
 					if (myFusion != null)
 					{
 						myFusions.Add(myFusion);
-						x.Remove(myFusion);
+						restantes.Remove(myFusion);
 					}
 				}
 				while (myFusion != null);
-				Ligne ligne1 = new Ligne()
+				Ligne ligne = new Ligne()
 				{
 					Position = (
 						from mFi in myFusions
 						select mFi.Haut).Min()
 				};
-				ligne1.Colonnes.AddRange(myFusions.ToColonnes(bpp));
-				foreach (Colonne colonne in ligne1.Colonnes)
+				ligne.Colonnes.AddRange(myFusions.ToColonnes(aReports));
+				foreach (Colonne colonne in ligne.Colonnes)
 				{
 					// Row size is the sum of its column sizes, e.g. columns of 3 and 5 give 8.
-					ligne1.Taille = ligne1.Taille + colonne.Taille;
+					ligne.Taille = ligne.Taille + colonne.Taille;
 				}
-				ligne1.Colonnes.Sort((Colonne c, Colonne d) => c.Position.CompareTo(d.Position));
-				yield return ligne1;
+				ligne.Colonnes.Sort((Colonne c, Colonne d) => c.Position.CompareTo(d.Position));
+				yield return ligne;
 			}
 		}
 	}

@@ -12,7 +12,7 @@ namespace Center.Classes.MyReportDotNet
 	[DebuggerDisplay("Nom = {Name}")]
 	public sealed partial class MyClasseur
 	{
-		private readonly Label2 pageSynchronizedObject;
+		private readonly NamedLabel pageSynchronizedObject;
 		private readonly MyProjet project;
 		private mrReporting.TmrReporting reporting;
 		
@@ -111,9 +111,9 @@ namespace Center.Classes.MyReportDotNet
 			publicationStart = e.DateDebutPublication.ToDateTime(Thread.CurrentThread.CurrentCulture);
 			isPublicationEnded = e.IsFinPublication;
 			publicationEnd = e.DateFinPublication.ToDateTime(Thread.CurrentThread.CurrentCulture);
-			// The key includes the workbook name, so each workbook name gets its own Label2
+			// The key includes the workbook name, so each workbook name gets its own NamedLabel
 			// instance.
-			pageSynchronizedObject = new Label2("mrPage-ClasseurGetEnregistrementTousPageSynchronizedObject" + Name);
+			pageSynchronizedObject = new NamedLabel("mrPage-ClasseurGetEnregistrementTousPageSynchronizedObject" + Name);
 		}
 		
 		public string Name

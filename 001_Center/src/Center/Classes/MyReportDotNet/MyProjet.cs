@@ -28,7 +28,7 @@ namespace Center.Classes.MyReportDotNet
 {
     public sealed class MyProjet
     {
-        private readonly Label2 mLabel;
+        private readonly NamedLabel mLabel;
         private readonly TmrProjetWeb mProjetWeb;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private readonly string mProjet;
@@ -46,7 +46,7 @@ namespace Center.Classes.MyReportDotNet
             mUtilisateur = amdp;
             mServeur = aserveur;
             mProjet = aprojet;
-            mLabel = new Label2("mode=state;server =" + (this.GetProjectName() + ";" + "pwd=" + this.GetUserName()));
+            mLabel = new NamedLabel("mode=state;server =" + (this.GetProjectName() + ";" + "pwd=" + this.GetUserName()));
             TmrLogin lLogin = new TmrLogin();
 
             mrEditeur.Units.mrEditeur.InitialiserQuelEditeur(MyGlobal.MyEditeur.Editeur.Nom);

@@ -24,7 +24,7 @@ namespace Center.Classes.MyReportDotNet
     {
 
         private readonly TmrReport mrReport_;
-        private readonly Label2 mrTableurWeb;
+        private readonly NamedLabel mrTableurWeb;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private readonly string Nom__;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -253,7 +253,7 @@ namespace Center.Classes.MyReportDotNet
         internal MyReport_(TmrReport report)
         {
             this.mrReport_ = report;
-            this.mrTableurWeb = new Label2("mrTableurWeb-" + report.Nom);
+            this.mrTableurWeb = new NamedLabel("mrTableurWeb-" + report.Nom);
             this.Nom__ = report.Nom;
             this.ReportType__ = report.ReportType;
             this.Titre__ = report.Titre;

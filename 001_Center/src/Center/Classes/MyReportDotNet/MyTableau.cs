@@ -23,7 +23,7 @@ namespace Center.Classes.MyReportDotNet
         /// <summary>
         /// Information de base sur ce tableau
         /// </summary>
-        private readonly Label2 label;
+        private readonly NamedLabel label;
 
         /// <summary>
         /// Le tableau du MyReport
@@ -40,9 +40,9 @@ namespace Center.Classes.MyReportDotNet
             // The label text comes from the string table and depends only on whether this is a
             // header table.
             if (isEntete)
-                label = new Label2(StringTable.aqn(503616216));
+                label = new NamedLabel(StringTable.aqn(503616216));
             else
-                label = new Label2(StringTable.aqn(503616175));
+                label = new NamedLabel(StringTable.aqn(503616175));
 
             NombreLigne = tableau.GetHauteur(false);
             NombreColonne = tableau.GetLargeur(false);

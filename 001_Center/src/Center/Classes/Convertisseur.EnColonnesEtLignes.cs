@@ -61,7 +61,6 @@ namespace Center.Classes
                 colonne.Lignes.Sort(ComparerLignes);
                 yield return colonne;
             }
-            yield break;
         }
 
         /// <summary>
@@ -103,7 +102,6 @@ namespace Center.Classes
                 ligne.Colonnes.Sort(ComparerColonnes);
                 yield return ligne;
             }
-            yield break;
         }
     }
 }

@@ -21,7 +21,6 @@ namespace Center.Classes.MyReportDotNet
                 {
                     yield return page;
                 }
-                yield break;
             }
         }
 

@@ -38,7 +38,6 @@ namespace Center.Classes.MyReportDotNet
                 {
                     yield return string.Empty;
                 }
-                yield break;
             }
         }
     }

@@ -1,4 +1,4 @@
-internal sealed class Label2 {
+internal sealed class NamedLabel {
    /// <summary>
    /// Hidden from debugger windows; read it through GetName.
    /// </summary>
@@ -8,7 +8,7 @@ internal sealed class Label2 {
    /// <summary>
    /// The name is fixed here; null is kept.
    /// </summary>
-   internal Label2(
+   internal NamedLabel(
       string value) {
       SetName( value );
    }
@@ -19,5 +19,4 @@ internal sealed class Label2 {
       string value) {
       name = value;
    }
-   ~Label2() { }
 }

@@ -12,24 +12,22 @@ internal static partial class Iterators
     {
         // Count is read on every pass, so items added or removed during enumeration change how
         // many are yielded.
-        for (int i = 0; i < aTableau.Count; i = unchecked(i + 1))
+        for (int i = 0; i < aTableau.Count; i++)
         {
             yield return aTableau.get_Items(i).Taille;
         }
-        yield break;
     }
 
-    public static IEnumerable<MyTableau> TooGlobl_TableauToList(mrMoteurDimension.TmrTableauSimple[] aTableau)
+    public static IEnumerable<MyTableau> TableauToList(mrMoteurDimension.TmrTableauSimple[] aTableau)
     {
-        for (int i = 0; i < aTableau.Length; i = unchecked(i + 1))
+        for (int i = 0; i < aTableau.Length; i++)
         {
             // Each table is wrapped in a new MyTableau, with false: not a header table.
             yield return new MyTableau(aTableau[i], false);
         }
-        yield break;
     }
 
-    public static IEnumerable<MyEnregistrement> TooGlobl_TableauToList(mrMoteurDimension.TmrEnregistrementList aTableau)
+    public static IEnumerable<MyEnregistrement> TableauToList(mrMoteurDimension.TmrEnregistrementList aTableau)
     {
         int i = 0;
         while (i < aTableau.Count)
@@ -41,82 +39,73 @@ internal static partial class Iterators
             // OverflowException instead of wrapping.
             i = checked(i + 1);
         }
-        yield break;
     }
 
-    public static IEnumerable<TableItem> TmrList1ToListGP(mrChampReport.TmrChampReportList aTableau)
+    public static IEnumerable<TableItem> TmrList1ToListTableItem(mrChampReport.TmrChampReportList aTableau)
     {
-        for (int i = 0; i < aTableau.Count; i = unchecked(i + 1))
+        for (int i = 0; i < aTableau.Count; i++)
         {
             yield return new TableItem(aTableau.get_Items(i));
         }
-        yield break;
     }
 
     public static IEnumerable<int> TListToListIndex(mrMoteurDimension.TmrIndexList aTableau)
     {
-        for (int i = 0; i < aTableau.Count; i = unchecked(i + 1))
+        for (int i = 0; i < aTableau.Count; i++)
         {
             yield return aTableau.get_Items(i).Index;
         }
-        yield break;
     }
 
     public static IEnumerable<string> TmrList1ToListHtml(mrCouleur.TmrCouleurList aTableau)
     {
-        for (int i = 0; i < aTableau.Count; i = unchecked(i + 1))
+        for (int i = 0; i < aTableau.Count; i++)
         {
             yield return aTableau.get_Items(i).HTML();
         }
-        yield break;
     }
 
     public static IEnumerable<MyClasseur> TmrList1ToListMyClasseur(mrReporting.TmrReportingList aTableau, MyProjet project)
     {
-        for (int i = 0; i < aTableau.Count; i = unchecked(i + 1))
+        for (int i = 0; i < aTableau.Count; i++)
         {
             yield return new MyClasseur(aTableau.get_Items(i), project);
         }
-        yield break;
     }
 
-    public static IEnumerable<string> TooGlobl_TmrList1ToListString(Borland.Vcl.TStrings aTableau)
+    public static IEnumerable<string> TmrList1ToListString(Borland.Vcl.TStrings aTableau)
     {
         // Yields the strings in the order the TStrings enumerator gives them.
-        foreach (string aRechercher in aTableau)
+        foreach (string texte in aTableau)
         {
-            yield return aRechercher;
+            yield return texte;
         }
-        yield break;
     }
 
     public static IEnumerable<MyFusion> TListToListMyFusion(mrFusion.TmrFusionList aTableau)
     {
-        for (int i = 0; i < aTableau.Count; i = unchecked(i + 1))
+        for (int i = 0; i < aTableau.Count; i++)
         {
             // Only the four bounds are copied, in the order of the MyFusion constructor: first
             // line, first column, last line, last column.
             yield return new MyFusion(aTableau.get_Items(i).PremiereLigne, aTableau.get_Items(i).PremiereColonne, aTableau.get_Items(i).DerniereLigne, aTableau.get_Items(i).DerniereColonne);
         }
-        yield break;
     }
 
     public static IEnumerable<MyPage> TmrList1ToListMyPage(mrPage.TmrPageList aTableau)
     {
-        for (int i = 0; i < aTableau.Count; i = unchecked(i + 1))
+        for (int i = 0; i < aTableau.Count; i++)
         {
             // The page receives its zero-based index in the list along with the engine item.
             yield return new MyPage(aTableau.get_Items(i), i);
         }
-        yield break;
     }
 
     public static IEnumerable<MyReport_> TmrList1ToListMyReport(mrReport.TmrReportList aTableau)
     {
-        for (int i = 0; i < aTableau.Count; i = unchecked(i + 1))
+        for (int i = 0; i < aTableau.Count; i++)
         {
             yield return new MyReport_(aTableau.get_Items(i));
         }
-        yield break;
     }
 }
