@@ -238,8 +238,7 @@ internal static class RemoteReportService
             return e.Message + StringTable.aqn(503626003) + urlProjet + StringTable.aqn(503626003) + e.StackTrace;
         }
         LogAccess(journal, login, projectName, reportName, userAttributes, true, ReportStatus.Successful);
-        reponse = RegexHelper.RetirerBaliseViewState(reponse);
-        return reponse;
+        return RegexHelper.RetirerBaliseViewState(reponse);
     }
 
     internal static String GenerateReportXml(String guid, String projectName, String reportName, String userAttributes)

@@ -14,7 +14,7 @@ namespace Center
         /// Default true so sections show until Page_Load reads the settings; true means empty
         /// sections stay visible.
         /// </summary>
-        bool cta = true, ctb = true;
+        bool isAfficherDiffusionVide = true, isAfficherReportingVide = true;
         protected override void OnPreInit(EventArgs e)
         {
             Title = MyGlobal.MyEditeur.Editeur.NomProduits[MyGlobal.FW.MyEditeur.MyEnum.EnumProduit.CENTERv2];
@@ -48,8 +48,8 @@ namespace Center
         protected void Page_Load(object sender, EventArgs e)
         {
             var param = new Classes.Parametrage(false);
-            cta = param.IsAfficherDiffusionVide;
-            ctb = param.IsAfficherReportingVide;
+            isAfficherDiffusionVide = param.IsAfficherDiffusionVide;
+            isAfficherReportingVide = param.IsAfficherReportingVide;
         }
 
         protected void lvDiffusion_OnItemDataBound(object sender, ListViewItemEventArgs e)
@@ -100,7 +100,7 @@ namespace Center
             {
                 // A section stays visible when its settings flag allows empty sections or either
                 // of its two lists has items; the headers follow the panel.
-                panDiffusions.Visible = cta || lvDiffusionParents.Items.Any() || lvDiffusionSansParent.Items.Any();
+                panDiffusions.Visible = isAfficherDiffusionVide || lvDiffusionParents.Items.Any() || lvDiffusionSansParent.Items.Any();
                 headerTreeViewDiffusions.Visible = panDiffusions.Visible;
                 headerTileViewDiffusions.Visible = panDiffusions.Visible;
                 // When the parent list is empty but the list without parent has items, the parent
@@ -118,7 +118,7 @@ namespace Center
             }
             else if (e == lvDossierReportings || e == lvReportingsSansDossier)
             {
-                panReporting.Visible = ctb || lvDossierReportings.Items.Any() || lvReportingsSansDossier.Items.Any();
+                panReporting.Visible = isAfficherReportingVide || lvDossierReportings.Items.Any() || lvReportingsSansDossier.Items.Any();
                 headerTreeViewRapports.Visible = panReporting.Visible;
                 headerTileViewRapports.Visible = panReporting.Visible;
                 if (!lvDossierReportings.Items.Any() && lvReportingsSansDossier.Items.Any())

@@ -16,18 +16,16 @@ namespace Center.Classes.GestionStyles
         /// <param name="isBordure">True : il s'agit uniquement d'une propriété de bordure. False : pas une bordure.</param>
         private static void AddCssInList(List<StyleCss> liste, string cle, string css, int priorite, bool isBordure)
         {
-            var css1 = liste.FirstOrDefault((m => m.Nom == cle));
-            bool flag = css1 == null;
-            if (flag)
+            var styleCss = liste.FirstOrDefault((m => m.Nom == cle));
+            if (styleCss == null)
             {
-                css1 = new StyleCss(cle, priorite, isBordure);
-                liste.Add(css1);
+                styleCss = new StyleCss(cle, priorite, isBordure);
+                liste.Add(styleCss);
             }
-            css1.Proprietes.Add(css);
-            bool flag2 = priorite > css1.Priorite;
-            if (flag2)
+            styleCss.Proprietes.Add(css);
+            if (priorite > styleCss.Priorite)
             {
-                css1.Priorite = priorite;
+                styleCss.Priorite = priorite;
             }
         }
 
@@ -55,21 +53,19 @@ namespace Center.Classes.GestionStyles
         {
             var list = new List<StyleCss>();
             var enumerable = liste.GroupBy((tmp => tmp.CssProperty));
-            foreach (var igrouping in enumerable)
+            foreach (var groupe in enumerable)
             {
-                var list2 = igrouping.ToList<StylePropertyInfo>();
-                bool flag = list2.Count > 0;
-                if (flag)
+                var proprietes = groupe.ToList<StylePropertyInfo>();
+                if (proprietes.Count > 0)
                 {
-                    bool flag2 = list2.Count == 1;
-                    if (flag2)
+                    if (proprietes.Count == 1)
                     {
-                        AddCssInList(list, list2[0].NomClasseCss, list2[0].CssProperty, list2[0].Priorite, list2[0].IsSpecifiqueBordure);
+                        AddCssInList(list, proprietes[0].NomClasseCss, proprietes[0].CssProperty, proprietes[0].Priorite, proprietes[0].IsSpecifiqueBordure);
                     }
                     else
                     {
-                        var str = list2.Select(tmp => tmp.NomClasseCss).Aggregate((cle0, cle1) => cle0 + "," + cle1);
-                        AddCssInList(list, str, list2[0].CssProperty, list2[0].Priorite, list2[0].IsSpecifiqueBordure);
+                        var noms = proprietes.Select(tmp => tmp.NomClasseCss).Aggregate((nom1, nom2) => nom1 + "," + nom2);
+                        AddCssInList(list, noms, proprietes[0].CssProperty, proprietes[0].Priorite, proprietes[0].IsSpecifiqueBordure);
                     }
                 }
             }

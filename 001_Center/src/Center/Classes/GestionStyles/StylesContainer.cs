@@ -74,24 +74,23 @@ namespace Center.Classes.GestionStyles
             list.AddRange(this.deltageneral);
             var stylePropertyInfoFromStyleCss = StyleHelper.GetStylePropertyInfoFromStyleCss(list, null);
             var liste = StyleHelper.FactoriserStyles(stylePropertyInfoFromStyleCss);
-            var list2 = new List<string>();
+            var feuilles = new List<string>();
             var stringBuilder = new StringBuilder();
             for (int i = 0, j = 0; i < liste.Count; i++, j++)
             {
                 if (j == 4096)
                 {
-                    list2.Add(stringBuilder.ToString());
+                    feuilles.Add(stringBuilder.ToString());
                     stringBuilder.Clear();
                     j = 0;
                 }
                 stringBuilder.Append(liste[i].ToString());
             }
-            bool flag = stringBuilder.Length != 0;
-            if (flag)
+            if (stringBuilder.Length != 0)
             {
-                list2.Add(stringBuilder.ToString());
+                feuilles.Add(stringBuilder.ToString());
             }
-            return list2.ToArray();
+            return feuilles.ToArray();
         }
 
         /// <summary>

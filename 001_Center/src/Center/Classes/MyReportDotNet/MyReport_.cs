@@ -634,21 +634,19 @@ namespace Center.Classes.MyReportDotNet
         /// </summary>
         internal TmrFormatCellule[] CreateFormats(string nom)
         {
-            int num = 23;
-            TmrFormatCellule[] mrFormatCelluleArray = new TmrFormatCellule[num];
+            int nombreFormats = 23;
+            TmrFormatCellule[] mrFormatCelluleArray = new TmrFormatCellule[nombreFormats];
             int index = 0;
-            while (index < num)
+            while (index < nombreFormats)
             {
                 mrFormatCelluleArray[index] = new TmrFormatCellule();
-                int num1 = index;
-                index = num1 + 1;
+                index++;
             }
 
             mrReport_.InitialiserFormat(mrFormatCelluleArray, Iterators.ParseFormatType(nom));
             // The array length is fixed at 23 and every slot holds a new, empty TmrFormatCellule
             // before InitialiserFormat runs, so the callee never receives a null slot.
-            TmrFormatCellule[] mrFormatCelluleArray1 = mrFormatCelluleArray;
-            return mrFormatCelluleArray1;
+            return mrFormatCelluleArray;
         }
 
         /// <summary>
