@@ -26,225 +26,225 @@ namespace Center.Classes.MyReportDotNet
         private readonly TmrReport mrReport_;
         private readonly NamedLabel mrTableurWeb;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly string Nom__;
+        private readonly string nom;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly string MasterId__;
+        private readonly string masterId;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly TReportType ReportType__;
+        private readonly TReportType reportType;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly DisplayMode ChampAxe__;
+        private readonly DisplayMode champAxe;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool AfficherTitre__;
+        private readonly bool afficherTitre;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly int NbEnregistrementMaximum__;
+        private readonly int nbEnregistrementMaximum;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly int SiPlusDeNEnregistrementParPage__;
+        private readonly int siPlusDeNEnregistrementParPage;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool IsRenvoyerLesLibellesAChaqueSautDePage__;
+        private readonly bool isRenvoyerLesLibellesAChaqueSautDePage;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool DynamiquePagination__;
+        private readonly bool dynamiquePagination;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool NePasAfficherLesDetails__;
+        private readonly bool nePasAfficherLesDetails;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly string Titre__;
+        private readonly string titre;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly IEnumerable<string> ListeProprieteFiltreExclu__;
+        private readonly IEnumerable<string> listeProprieteFiltreExclu;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool Exclusif__;
+        private readonly bool exclusif;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly string ModeGestionDesColonnes__;
+        private readonly string modeGestionDesColonnes;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly int NombreColonneDatour__;
+        private readonly int nombreColonneDatour;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly int AlerteAffichageColonneMax__;
+        private readonly int alerteAffichageColonneMax;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool IsAfficherLibelleLigne__;
+        private readonly bool isAfficherLibelleLigne;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool IsNePasAfficherLesLibellesLignesIdentique__;
+        private readonly bool isNePasAfficherLesLibellesLignesIdentique;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool ReportConteneurIsAfficherLibelleColonne__;
+        private readonly bool reportConteneurIsAfficherLibelleColonne;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool ReportConteneurIsAfficherLibelleLigne__;
+        private readonly bool reportConteneurIsAfficherLibelleLigne;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool ReportDetailIsAfficherLibelleColonne__;
+        private readonly bool reportDetailIsAfficherLibelleColonne;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly int NombreLigneHautTableauDetail__;
+        private readonly int nombreLigneHautTableauDetail;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly int NombreColonneGaucheTableauDetail__;
+        private readonly int nombreColonneGaucheTableauDetail;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool IsVisible__;
+        private readonly bool isVisible;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool IsDebut__;
+        private readonly bool isDebut;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly TAlignementHorzType AlignementHorzType__;
+        private readonly TAlignementHorzType alignementHorzType;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly TAlignementVertType AlignementVertType__;
+        private readonly TAlignementVertType alignementVertType;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly TAlignementIndicateurType AlignementIndicateurType__;
+        private readonly TAlignementIndicateurType alignementIndicateurType;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly string NomFormat__;
+        private readonly string nomFormat;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly MyBuilder.Wrapper.BI.MyEnum.EnumAffectationFormat AffectationFormat__;
+        private readonly MyBuilder.Wrapper.BI.MyEnum.EnumAffectationFormat affectationFormat;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly string NomCleListFormatCellule__;
+        private readonly string nomCleListFormatCellule;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly string ValeurDefautCondition__;
+        private readonly string valeurDefautCondition;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly List<ListItem> ListeIndicateur___;
+        private readonly List<ListItem> listeIndicateur;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly List<ListItem> ListeIndicateurPie___;
+        private readonly List<ListItem> listeIndicateurPie;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly List<ListItem> ListeIndicateurPieCategorie___;
+        private readonly List<ListItem> listeIndicateurPieCategorie;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly List<ListItem> ListeIndicateurPieValeur___;
+        private readonly List<ListItem> listeIndicateurPieValeur;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly List<MyBuilder.Wrapper.BI.Interface.IChampRupture> ChampRuptures__;
+        private readonly List<MyBuilder.Wrapper.BI.Interface.IChampRupture> champRuptures;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly List<ListItem> ListeIndicateurBarre___;
+        private readonly List<ListItem> listeIndicateurBarre;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly List<ListItem> ListeIndicateurBarreSerie___;
-        private readonly Dictionary<TDispositionCelluleType, MyFormat> ListMyFormat__;
+        private readonly List<ListItem> listeIndicateurBarreSerie;
+        private readonly Dictionary<TDispositionCelluleType, MyFormat> listMyFormat;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly TGraphiqueType GraphiqueType__;
+        private readonly TGraphiqueType graphiqueType;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly TGraphiqueSousType GraphiqueTypeSousType__;
+        private readonly TGraphiqueSousType graphiqueTypeSousType;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly string GraphiqueTypeIndicateur__;
+        private readonly string graphiqueTypeIndicateur;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly string GraphiqueTypeIndicateurPie__;
+        private readonly string graphiqueTypeIndicateurPie;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly string GraphiqueTypeIndicateurPieCategorie__;
+        private readonly string graphiqueTypeIndicateurPieCategorie;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool IsGraphiqueEnX__;
+        private readonly bool isGraphiqueEnX;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool IsGraphiqueAvecCluster__;
+        private readonly bool isGraphiqueAvecCluster;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool IsGraphiqueEnDataTable__;
+        private readonly bool isGraphiqueEnDataTable;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool IsGraphiqueEnDataTableSeriesSurLigne__;
+        private readonly bool isGraphiqueEnDataTableSeriesSurLigne;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool IsGraphiqueEn2D__;
+        private readonly bool isGraphiqueEn2D;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool IsGraphiqueComplement__;
+        private readonly bool isGraphiqueComplement;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool IsGraphiqueBarreEmpile__;
+        private readonly bool isGraphiqueBarreEmpile;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool IsGraphiqueAfficherLesLibelleX__;
+        private readonly bool isGraphiqueAfficherLesLibelleX;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly int GraphiqueModeleInformationPie__;
+        private readonly int graphiqueModeleInformationPie;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool GraphiqueAfficherLegende__;
+        private readonly bool graphiqueAfficherLegende;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly string GraphiqueTypeIndicateurBarre__;
+        private readonly string graphiqueTypeIndicateurBarre;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly string GraphiqueTypeIndicateurBarreSerie__;
+        private readonly string graphiqueTypeIndicateurBarreSerie;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly string ZAxisTitle__;
-        private readonly int LargeurGraphique__;
+        private readonly string zAxisTitle;
+        private readonly int largeurGraphique;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly int HauteurGraphique__;
+        private readonly int hauteurGraphique;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly TDimensionGraphiqueType LargeurGraphiqueType__;
+        private readonly TDimensionGraphiqueType largeurGraphiqueType;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly TDimensionGraphiqueType HauteurGraphiqueType__;
+        private readonly TDimensionGraphiqueType hauteurGraphiqueType;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly string CouleurFondHexadecimal__;
+        private readonly string couleurFondHexadecimal;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly string CouleurMarge__;
+        private readonly string couleurMarge;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly TPositionLegendeType GraphiquePosGraphiqueType__;
+        private readonly TPositionLegendeType graphiquePosGraphiqueType;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly List<string> CouleurFondHexadecimalList__;
+        private readonly List<string> couleurFondHexadecimalList;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool IsAfficherLaListeDeroulante__;
+        private readonly bool isAfficherLaListeDeroulante;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool IsAfficherLesAndOr__;
+        private readonly bool isAfficherLesAndOr;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool WithSearch__;
+        private readonly bool withSearch;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool IsUneProcedure__;
+        private readonly bool isUneProcedure;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly int NombreIndicateurParColonne__;
+        private readonly int nombreIndicateurParColonne;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly string CategoriePieLabel__;
+        private readonly string categoriePieLabel;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool VisualiserLesDonnees__;
+        private readonly bool visualiserLesDonnees;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool Visualiseur__;
+        private readonly bool visualiseur;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool IsVisualisationCalcul__;
+        private readonly bool isVisualisationCalcul;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly string ColorScheme__;
+        private readonly string colorScheme;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly int MinValue__;
+        private readonly int minValue;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool HasMinimum__;
+        private readonly bool hasMinimum;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly int MaxValue__;
+        private readonly int maxValue;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool HasMaximum__;
+        private readonly bool hasMaximum;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly string AxisFormat__;
+        private readonly string axisFormat;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool ShowAxisLabels__;
+        private readonly bool showAxisLabels;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly int Precision__;
+        private readonly int precision;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool IsRounded__;
+        private readonly bool isRounded;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly int StepSize__;
+        private readonly int stepSize;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool IsLogarithmic__;
+        private readonly bool isLogarithmic;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly string NumberFormat__;
+        private readonly string numberFormat;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly int Rotation__;
+        private readonly int rotation;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly string TickLabelFormat__;
+        private readonly string tickLabelFormat;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly int TickCount__;
+        private readonly int tickCount;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool IsInverted__;
+        private readonly bool isInverted;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly int Spacing__;
+        private readonly int spacing;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly string Theme__;
+        private readonly string theme;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly string Pattern__;
+        private readonly string pattern;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly string Palette__;
+        private readonly string palette;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly int Offset__;
+        private readonly int offset;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool ShowMarkers__;
+        private readonly bool showMarkers;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool ShowLines__;
+        private readonly bool showLines;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool ShowBars__;
+        private readonly bool showBars;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool ShowPie__;
+        private readonly bool showPie;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly string Tooltip__;
+        private readonly string tooltip;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool IsClickable__;
+        private readonly bool isClickable;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly int MinimumWidth__;
+        private readonly int minimumWidth;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly int MinimumHeight__;
+        private readonly int minimumHeight;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly bool IsResponsive__;
+        private readonly bool isResponsive;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly string CssClass__;
+        private readonly string cssClass;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly int ZIndex__;
+        private readonly int zIndex;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly string ExportName__;
+        private readonly string exportName;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly string ExportFormat__;
+        private readonly string exportFormat;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly int DecimalPlaces__;
+        private readonly int decimalPlaces;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly double Zoom__;
+        private readonly double zoom;
 
         /// <summary>
         /// Wraps an engine report: the settings the engine exposes are copied, the lists start
@@ -254,27 +254,27 @@ namespace Center.Classes.MyReportDotNet
         {
             this.mrReport_ = report;
             this.mrTableurWeb = new NamedLabel("mrTableurWeb-" + report.Nom);
-            this.Nom__ = report.Nom;
-            this.ReportType__ = report.ReportType;
-            this.Titre__ = report.Titre;
-            this.AfficherTitre__ = report.AfficherTitre;
-            this.IsVisible__ = report.IsVisible;
-            this.NbEnregistrementMaximum__ = report.NbEnregistrementMaximum;
-            this.SiPlusDeNEnregistrementParPage__ = report.SiPlusDeNEnregistrementParPage;
-            this.IsRenvoyerLesLibellesAChaqueSautDePage__ = report.IsRenvoyerLesLibellesAChaqueSautDePage;
-            this.DynamiquePagination__ = report.DynamiquePagination;
-            this.Exclusif__ = report.Exclusif;
-            this.ModeGestionDesColonnes__ = report.ModeGestionDesColonnes;
-            this.ListeProprieteFiltreExclu__ = new List<string>();
-            this.ListeIndicateur___ = new List<ListItem>();
-            this.ListeIndicateurPie___ = new List<ListItem>();
-            this.ListeIndicateurPieCategorie___ = new List<ListItem>();
-            this.ListeIndicateurPieValeur___ = new List<ListItem>();
-            this.ChampRuptures__ = new List<MyBuilder.Wrapper.BI.Interface.IChampRupture>();
-            this.ListeIndicateurBarre___ = new List<ListItem>();
-            this.ListeIndicateurBarreSerie___ = new List<ListItem>();
-            this.ListMyFormat__ = new Dictionary<TDispositionCelluleType, MyFormat>();
-            this.CouleurFondHexadecimalList__ = new List<string>();
+            this.nom = report.Nom;
+            this.reportType = report.ReportType;
+            this.titre = report.Titre;
+            this.afficherTitre = report.AfficherTitre;
+            this.isVisible = report.IsVisible;
+            this.nbEnregistrementMaximum = report.NbEnregistrementMaximum;
+            this.siPlusDeNEnregistrementParPage = report.SiPlusDeNEnregistrementParPage;
+            this.isRenvoyerLesLibellesAChaqueSautDePage = report.IsRenvoyerLesLibellesAChaqueSautDePage;
+            this.dynamiquePagination = report.DynamiquePagination;
+            this.exclusif = report.Exclusif;
+            this.modeGestionDesColonnes = report.ModeGestionDesColonnes;
+            this.listeProprieteFiltreExclu = new List<string>();
+            this.listeIndicateur = new List<ListItem>();
+            this.listeIndicateurPie = new List<ListItem>();
+            this.listeIndicateurPieCategorie = new List<ListItem>();
+            this.listeIndicateurPieValeur = new List<ListItem>();
+            this.champRuptures = new List<MyBuilder.Wrapper.BI.Interface.IChampRupture>();
+            this.listeIndicateurBarre = new List<ListItem>();
+            this.listeIndicateurBarreSerie = new List<ListItem>();
+            this.listMyFormat = new Dictionary<TDispositionCelluleType, MyFormat>();
+            this.couleurFondHexadecimalList = new List<string>();
         }
 
         /// <summary>A chart report: a chart, a pie or a gauge.</summary>
@@ -295,69 +295,69 @@ namespace Center.Classes.MyReportDotNet
             return r;
         }
 
-        internal string GetTitle() => this.Nom__;
+        internal string GetTitle() => this.nom;
 
-        internal string GetDescription() => this.MasterId__;
+        internal string GetDescription() => this.masterId;
 
-        internal TReportType GetReportKind() => this.ReportType__;
+        internal TReportType GetReportKind() => this.reportType;
 
-        internal DisplayMode GetDisplay() => this.ChampAxe__;
+        internal DisplayMode GetDisplay() => this.champAxe;
 
-        internal bool GetShowHeader() => this.AfficherTitre__;
+        internal bool GetShowHeader() => this.afficherTitre;
 
-        internal int GetColumnCount() => this.NbEnregistrementMaximum__;
+        internal int GetColumnCount() => this.nbEnregistrementMaximum;
 
-        internal int GetRowCount() => this.SiPlusDeNEnregistrementParPage__;
+        internal int GetRowCount() => this.siPlusDeNEnregistrementParPage;
 
-        internal bool GetIsDetailReport() => this.IsRenvoyerLesLibellesAChaqueSautDePage__;
+        internal bool GetIsDetailReport() => this.isRenvoyerLesLibellesAChaqueSautDePage;
 
-        internal bool GetShowTotals() => this.DynamiquePagination__;
+        internal bool GetShowTotals() => this.dynamiquePagination;
 
-        internal bool GetShowSubtotals() => this.NePasAfficherLesDetails__;
+        internal bool GetShowSubtotals() => this.nePasAfficherLesDetails;
 
-        internal string GetFooter() => this.Titre__;
+        internal string GetFooter() => this.titre;
 
-        internal IEnumerable<string> GetGroupKeys() => this.ListeProprieteFiltreExclu__;
+        internal IEnumerable<string> GetGroupKeys() => this.listeProprieteFiltreExclu;
 
-        internal bool GetShowBorders() => this.Exclusif__;
+        internal bool GetShowBorders() => this.exclusif;
 
-        internal string GetHeader() => this.ModeGestionDesColonnes__;
+        internal string GetHeader() => this.modeGestionDesColonnes;
 
-        internal int GetMarginLeft() => this.NombreColonneDatour__;
+        internal int GetMarginLeft() => this.nombreColonneDatour;
 
-        internal int GetMarginTop() => this.AlerteAffichageColonneMax__;
+        internal int GetMarginTop() => this.alerteAffichageColonneMax;
 
-        internal bool GetIsLandscape() => this.IsAfficherLibelleLigne__;
+        internal bool GetIsLandscape() => this.isAfficherLibelleLigne;
 
-        internal bool GetShowGridLines() => this.IsNePasAfficherLesLibellesLignesIdentique__;
+        internal bool GetShowGridLines() => this.isNePasAfficherLesLibellesLignesIdentique;
 
-        internal bool GetAllowSorting() => this.ReportConteneurIsAfficherLibelleColonne__;
+        internal bool GetAllowSorting() => this.reportConteneurIsAfficherLibelleColonne;
 
-        internal bool GetIsPrintable() => this.ReportConteneurIsAfficherLibelleLigne__;
+        internal bool GetIsPrintable() => this.reportConteneurIsAfficherLibelleLigne;
 
-        internal bool GetIsCompact() => this.ReportDetailIsAfficherLibelleColonne__;
+        internal bool GetIsCompact() => this.reportDetailIsAfficherLibelleColonne;
 
-        internal int GetFontSize() => this.NombreLigneHautTableauDetail__;
+        internal int GetFontSize() => this.nombreLigneHautTableauDetail;
 
-        internal int GetPaddingSize() => this.NombreColonneGaucheTableauDetail__;
+        internal int GetPaddingSize() => this.nombreColonneGaucheTableauDetail;
 
-        internal bool GetWrapText() => this.IsVisible__;
+        internal bool GetWrapText() => this.isVisible;
 
-        internal bool GetIsBold() => this.IsDebut__;
+        internal bool GetIsBold() => this.isDebut;
 
-        internal TAlignementHorzType GetHorizontalAlignment() => this.AlignementHorzType__;
+        internal TAlignementHorzType GetHorizontalAlignment() => this.alignementHorzType;
 
-        internal TAlignementVertType GetVerticalAlignment() => this.AlignementVertType__;
+        internal TAlignementVertType GetVerticalAlignment() => this.alignementVertType;
 
-        internal TAlignementIndicateurType GetAlignmentIndicator() => this.AlignementIndicateurType__;
+        internal TAlignementIndicateurType GetAlignmentIndicator() => this.alignementIndicateurType;
 
-        public string NomFormat => this.NomFormat__;
+        public string NomFormat => this.nomFormat;
 
-        public MyBuilder.Wrapper.BI.MyEnum.EnumAffectationFormat AffectationFormat => this.AffectationFormat__;
+        public MyBuilder.Wrapper.BI.MyEnum.EnumAffectationFormat AffectationFormat => this.affectationFormat;
 
-        internal string GetRowLabel() => this.NomCleListFormatCellule__;
+        internal string GetRowLabel() => this.nomCleListFormatCellule;
 
-        internal string GetColumnLabel() => this.ValeurDefautCondition__;
+        internal string GetColumnLabel() => this.valeurDefautCondition;
 
         internal string GetTimestamp()
         {
@@ -388,159 +388,159 @@ namespace Center.Classes.MyReportDotNet
             return r;
         }
 
-        internal List<ListItem> GetRows() => this.ListeIndicateur___;
+        internal List<ListItem> GetRows() => this.listeIndicateur;
 
-        internal List<ListItem> GetColumns() => this.ListeIndicateurPie___;
+        internal List<ListItem> GetColumns() => this.listeIndicateurPie;
 
-        internal List<ListItem> GetSubtotals() => this.ListeIndicateurPieCategorie___;
+        internal List<ListItem> GetSubtotals() => this.listeIndicateurPieCategorie;
 
-        internal List<ListItem> GetTotals() => this.ListeIndicateurPieValeur___;
+        internal List<ListItem> GetTotals() => this.listeIndicateurPieValeur;
 
-        public List<MyBuilder.Wrapper.BI.Interface.IChampRupture> ChampRuptures => this.ChampRuptures__;
+        public List<MyBuilder.Wrapper.BI.Interface.IChampRupture> ChampRuptures => this.champRuptures;
 
-        internal List<ListItem> GetDetails() => this.ListeIndicateurBarre___;
+        internal List<ListItem> GetDetails() => this.listeIndicateurBarre;
 
-        internal List<ListItem> GetHeaders() => this.ListeIndicateurBarreSerie___;
+        internal List<ListItem> GetHeaders() => this.listeIndicateurBarreSerie;
 
-        internal TGraphiqueType GetChartType() => this.GraphiqueType__;
+        internal TGraphiqueType GetChartType() => this.graphiqueType;
 
-        internal TGraphiqueSousType GetChartSubType() => this.GraphiqueTypeSousType__;
+        internal TGraphiqueSousType GetChartSubType() => this.graphiqueTypeSousType;
 
-        internal string GetChartTitle() => this.GraphiqueTypeIndicateur__;
+        internal string GetChartTitle() => this.graphiqueTypeIndicateur;
 
-        internal string GetChartSubtitle() => this.GraphiqueTypeIndicateurPie__;
+        internal string GetChartSubtitle() => this.graphiqueTypeIndicateurPie;
 
-        internal string GetChartFooter() => this.GraphiqueTypeIndicateurPieCategorie__;
+        internal string GetChartFooter() => this.graphiqueTypeIndicateurPieCategorie;
 
-        internal bool GetShowLegend() => this.IsGraphiqueEnX__;
+        internal bool GetShowLegend() => this.isGraphiqueEnX;
 
-        internal bool GetShowValues() => this.IsGraphiqueAvecCluster__;
+        internal bool GetShowValues() => this.isGraphiqueAvecCluster;
 
-        internal bool GetShowAxis() => this.IsGraphiqueEnDataTable__;
+        internal bool GetShowAxis() => this.isGraphiqueEnDataTable;
 
-        internal bool GetShowGrid() => this.IsGraphiqueEnDataTableSeriesSurLigne__;
+        internal bool GetShowGrid() => this.isGraphiqueEnDataTableSeriesSurLigne;
 
-        internal bool GetIsStacked() => this.IsGraphiqueEn2D__;
+        internal bool GetIsStacked() => this.isGraphiqueEn2D;
 
-        internal bool GetIsPercent() => this.IsGraphiqueComplement__;
+        internal bool GetIsPercent() => this.isGraphiqueComplement;
 
-        internal bool GetIsAnimated() => this.IsGraphiqueBarreEmpile__;
+        internal bool GetIsAnimated() => this.isGraphiqueBarreEmpile;
 
-        internal bool GetIsInteractive() => this.IsGraphiqueAfficherLesLibelleX__;
+        internal bool GetIsInteractive() => this.isGraphiqueAfficherLesLibelleX;
 
-        internal int GetChartSeriesCount() => this.GraphiqueModeleInformationPie__;
+        internal int GetChartSeriesCount() => this.graphiqueModeleInformationPie;
 
-        internal bool GetShowChartLabels() => this.GraphiqueAfficherLegende__;
+        internal bool GetShowChartLabels() => this.graphiqueAfficherLegende;
 
-        internal string GetXAxisTitle() => this.GraphiqueTypeIndicateurBarre__;
+        internal string GetXAxisTitle() => this.graphiqueTypeIndicateurBarre;
 
-        internal string GetYAxisTitle() => this.GraphiqueTypeIndicateurBarreSerie__;
+        internal string GetYAxisTitle() => this.graphiqueTypeIndicateurBarreSerie;
 
-        internal string GetZAxisTitle() => this.ZAxisTitle__;
+        internal string GetZAxisTitle() => this.zAxisTitle;
 
-        public int HauteurGraphique => this.HauteurGraphique__;
+        public int HauteurGraphique => this.hauteurGraphique;
 
-        private TDimensionGraphiqueType GetLargeurGraphiqueType() => this.LargeurGraphiqueType__;
+        private TDimensionGraphiqueType GetLargeurGraphiqueType() => this.largeurGraphiqueType;
 
-        private TDimensionGraphiqueType GetHauteurGraphiqueType() => this.HauteurGraphiqueType__;
+        private TDimensionGraphiqueType GetHauteurGraphiqueType() => this.hauteurGraphiqueType;
 
-        internal string GetLegendTitle() => this.CouleurFondHexadecimal__;
+        internal string GetLegendTitle() => this.couleurFondHexadecimal;
 
-        internal string GetLegendFooter() => this.CouleurMarge__;
+        internal string GetLegendFooter() => this.couleurMarge;
 
-        internal TPositionLegendeType GetLegendPosition() => this.GraphiquePosGraphiqueType__;
+        internal TPositionLegendeType GetLegendPosition() => this.graphiquePosGraphiqueType;
 
-        internal List<string> GetLegendItems() => this.CouleurFondHexadecimalList__;
+        internal List<string> GetLegendItems() => this.couleurFondHexadecimalList;
 
-        internal bool GetShowCategories() => this.IsAfficherLaListeDeroulante__;
+        internal bool GetShowCategories() => this.isAfficherLaListeDeroulante;
 
-        internal bool GetShowSeriesNames() => this.IsAfficherLesAndOr__;
+        internal bool GetShowSeriesNames() => this.isAfficherLesAndOr;
 
-        internal bool GetShowValueAxis() => this.WithSearch__;
+        internal bool GetShowValueAxis() => this.withSearch;
 
-        internal bool GetShowDataLabels() => this.IsUneProcedure__;
+        internal bool GetShowDataLabels() => this.isUneProcedure;
 
-        internal int GetSeriesIndex() => this.NombreIndicateurParColonne__;
+        internal int GetSeriesIndex() => this.nombreIndicateurParColonne;
 
-        internal string GetSeriesLabel() => this.CategoriePieLabel__;
+        internal string GetSeriesLabel() => this.categoriePieLabel;
 
-        internal bool GetIsReversed() => this.VisualiserLesDonnees__;
+        internal bool GetIsReversed() => this.visualiserLesDonnees;
 
-        internal bool GetIsHorizontal() => this.Visualiseur__;
+        internal bool GetIsHorizontal() => this.visualiseur;
 
-        internal bool GetIsSmoothed() => this.IsVisualisationCalcul__;
+        internal bool GetIsSmoothed() => this.isVisualisationCalcul;
 
-        internal string GetColorScheme() => this.ColorScheme__;
+        internal string GetColorScheme() => this.colorScheme;
 
-        internal int GetMinValue() => this.MinValue__;
+        internal int GetMinValue() => this.minValue;
 
-        internal bool GetHasMinimum() => this.HasMinimum__;
+        internal bool GetHasMinimum() => this.hasMinimum;
 
-        internal int GetMaxValue() => this.MaxValue__;
+        internal int GetMaxValue() => this.maxValue;
 
-        internal bool GetHasMaximum() => this.HasMaximum__;
+        internal bool GetHasMaximum() => this.hasMaximum;
 
-        internal string GetAxisFormat() => this.AxisFormat__;
+        internal string GetAxisFormat() => this.axisFormat;
 
-        internal bool GetShowAxisLabels() => this.ShowAxisLabels__;
+        internal bool GetShowAxisLabels() => this.showAxisLabels;
 
-        internal int GetPrecision() => this.Precision__;
+        internal int GetPrecision() => this.precision;
 
-        internal bool GetIsRounded() => this.IsRounded__;
+        internal bool GetIsRounded() => this.isRounded;
 
-        internal int GetStepSize() => this.StepSize__;
+        internal int GetStepSize() => this.stepSize;
 
-        internal bool GetIsLogarithmic() => this.IsLogarithmic__;
+        internal bool GetIsLogarithmic() => this.isLogarithmic;
 
-        internal string GetNumberFormat() => this.NumberFormat__;
+        internal string GetNumberFormat() => this.numberFormat;
 
-        internal int GetRotation() => this.Rotation__;
+        internal int GetRotation() => this.rotation;
 
-        internal string GetTickLabelFormat() => this.TickLabelFormat__;
+        internal string GetTickLabelFormat() => this.tickLabelFormat;
 
-        internal int GetTickCount() => this.TickCount__;
+        internal int GetTickCount() => this.tickCount;
 
-        internal bool GetIsInverted() => this.IsInverted__;
+        internal bool GetIsInverted() => this.isInverted;
 
-        internal int GetSpacing() => this.Spacing__;
+        internal int GetSpacing() => this.spacing;
 
-        internal string GetTheme() => this.Theme__;
+        internal string GetTheme() => this.theme;
 
-        internal string GetPattern() => this.Pattern__;
+        internal string GetPattern() => this.pattern;
 
-        internal string GetPalette() => this.Palette__;
+        internal string GetPalette() => this.palette;
 
-        internal int GetOffset() => this.Offset__;
+        internal int GetOffset() => this.offset;
 
-        internal bool GetShowMarkers() => this.ShowMarkers__;
+        internal bool GetShowMarkers() => this.showMarkers;
 
-        internal bool GetShowLines() => this.ShowLines__;
+        internal bool GetShowLines() => this.showLines;
 
-        internal bool GetShowBars() => this.ShowBars__;
+        internal bool GetShowBars() => this.showBars;
 
-        internal bool GetShowPie() => this.ShowPie__;
+        internal bool GetShowPie() => this.showPie;
 
-        internal string GetTooltip() => this.Tooltip__;
+        internal string GetTooltip() => this.tooltip;
 
-        internal bool GetIsClickable() => this.IsClickable__;
+        internal bool GetIsClickable() => this.isClickable;
 
-        internal int GetMinimumWidth() => this.MinimumWidth__;
+        internal int GetMinimumWidth() => this.minimumWidth;
 
-        internal int GetMinimumHeight() => this.MinimumHeight__;
+        internal int GetMinimumHeight() => this.minimumHeight;
 
-        internal bool GetIsResponsive() => this.IsResponsive__;
+        internal bool GetIsResponsive() => this.isResponsive;
 
-        internal string GetCssClass() => this.CssClass__;
+        internal string GetCssClass() => this.cssClass;
 
-        internal int GetZIndex() => this.ZIndex__;
+        internal int GetZIndex() => this.zIndex;
 
-        internal string GetExportName() => this.ExportName__;
+        internal string GetExportName() => this.exportName;
 
-        internal string GetExportFormat() => this.ExportFormat__;
+        internal string GetExportFormat() => this.exportFormat;
 
-        internal int GetDecimalPlaces() => this.DecimalPlaces__;
+        internal int GetDecimalPlaces() => this.decimalPlaces;
 
-        internal double GetScale() => this.Zoom__;
+        internal double GetScale() => this.zoom;
 
         /// <summary>
         /// Clears the wrapped report's selected values in place. AddSelectedValue then appends to
@@ -921,12 +921,12 @@ namespace Center.Classes.MyReportDotNet
         /// </summary>
         internal MyFormat GetFormat(TDispositionCelluleType mrDispositionCellule)
         {
-            if (!this.ListMyFormat__.ContainsKey(mrDispositionCellule))
+            if (!this.listMyFormat.ContainsKey(mrDispositionCellule))
             {
-                this.ListMyFormat__.Add(mrDispositionCellule, new MyFormat(this.mrReport_.get_mrFormatReportArray(mrDispositionCellule)));
+                this.listMyFormat.Add(mrDispositionCellule, new MyFormat(this.mrReport_.get_mrFormatReportArray(mrDispositionCellule)));
             }
 
-            MyFormat value = ListMyFormat__[mrDispositionCellule];
+            MyFormat value = listMyFormat[mrDispositionCellule];
             return value;
         }
 
@@ -1034,10 +1034,10 @@ namespace Center.Classes.MyReportDotNet
             {
 
                 case TDimensionGraphiqueType.stType3:
-                    return new Unit(LargeurGraphique__, UnitType.Percentage);
+                    return new Unit(largeurGraphique, UnitType.Percentage);
                 case TDimensionGraphiqueType.stType1:
                 default:
-                    return new Unit(LargeurGraphique__, UnitType.Pixel);
+                    return new Unit(largeurGraphique, UnitType.Pixel);
             }
         }
 
