@@ -51,25 +51,25 @@ namespace Center
         /// </summary>
         protected void AfficherListeProjet(object sender, EventArgs e)
         {
-            Panel elementALeMatchEtBiEntendu = (Panel)sender;
+            Panel panneau = (Panel)sender;
 
             Parametrage parametre = new Parametrage(false);
             List<Projet> lesProjets = getListeProjet();
             //On affiche le control de type linsteprojet que si le parametre est true et qui c est pour l afficher
-            if (elementALeMatchEtBiEntendu.ID.Equals("divProjet"))
+            if (panneau.ID.Equals("divProjet"))
             {
-                elementALeMatchEtBiEntendu.Visible = lesProjets.Count != 1 && parametre.IsAfficherListeProjet;
+                panneau.Visible = lesProjets.Count != 1 && parametre.IsAfficherListeProjet;
             }
-            else if (elementALeMatchEtBiEntendu.ID.Equals("divProjetNoSelection"))
+            else if (panneau.ID.Equals("divProjetNoSelection"))
             {
-                elementALeMatchEtBiEntendu.Visible = lesProjets.Count != 1 && !parametre.IsAfficherListeProjet;
-                if (elementALeMatchEtBiEntendu.Visible && !string.IsNullOrEmpty(_projetoriginal))
-                    ((TextBox)elementALeMatchEtBiEntendu.FindControl("ProjetNoSelect")).Text = _projetoriginal;
+                panneau.Visible = lesProjets.Count != 1 && !parametre.IsAfficherListeProjet;
+                if (panneau.Visible && !string.IsNullOrEmpty(_projetoriginal))
+                    ((TextBox)panneau.FindControl("ProjetNoSelect")).Text = _projetoriginal;
 
             }
             else
             {
-                elementALeMatchEtBiEntendu.Visible = lesProjets.Count == 1;
+                panneau.Visible = lesProjets.Count == 1;
                 Label name = (Label)LoginUser.FindControl("LoginProjetHidden");
                 if (0 < lesProjets.Count)
                     name.Text = lesProjets[0].Nom;

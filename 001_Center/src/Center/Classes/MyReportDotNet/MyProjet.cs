@@ -183,7 +183,7 @@ namespace Center.Classes.MyReportDotNet
                 {
                     if (lReporting.IsPubliable)
                     {
-                        var lIsAjouter = (pPublierVisibilitePersonnalise || (object)lReporting.mrDestinataireList.GetByNom(this.GetUserName(), null) != null);
+                        var lIsAjouter = (pPublierVisibilitePersonnalise || lReporting.mrDestinataireList.GetByNom(this.GetUserName(), null) != null);
                         if (lIsAjouter)
                         {
                             lReportingListFiltree.Add(lReporting);
@@ -207,7 +207,7 @@ namespace Center.Classes.MyReportDotNet
 
                 }
 
-                if ((object)lUtilisateur != null)
+                if (lUtilisateur != null)
                 {
 
                     this.mProjetWeb.mrUtilisateur = lUtilisateur;
@@ -262,7 +262,7 @@ namespace Center.Classes.MyReportDotNet
             this.LoadUserList(false);
             TmrUtilisateur lUtilisateur = this.FindUser(this.GetUserName());
             bool lResultat;
-            if ((object)lUtilisateur != null && lUtilisateur.IsCenter)
+            if (lUtilisateur != null && lUtilisateur.IsCenter)
             {
                 this.RefreshUser(alIsEmbedded);
                 lResultat = true;
@@ -277,7 +277,7 @@ namespace Center.Classes.MyReportDotNet
         internal bool IsNotActiveDirectoryUser()
         {
             TmrUtilisateur lUtilisateur = this.FindUser(this.GetUserName());
-            bool lResultat = (object)lUtilisateur == null || !lUtilisateur.IsFromActiveDirectory;
+            bool lResultat = lUtilisateur == null || !lUtilisateur.IsFromActiveDirectory;
             return lResultat;
         }
 

@@ -14,30 +14,27 @@ namespace Center.Classes.MyReportDotNet
         /// </summary>
         public IEnumerable<string> EnumCellString(int x, int y)
         {
-            checked
+            // A missing cell or a cell without a record yields exactly one empty string, so
+            // callers always get at least one item.
+            if (this.tableau.get_Cellule(x, y) != null)
             {
-                // A missing cell or a cell without a record yields exactly one empty string, so
-                // callers always get at least one item.
-                if (this.tableau.get_Cellule(x, y) != null)
+                if (this.tableau.get_Cellule(x, y).mrEnregistrement != null)
                 {
-                    if (this.tableau.get_Cellule(x, y).mrEnregistrement != null)
+                    // Taille is re-read each iteration, and the cell is fetched again at every
+                    // step.
+                    for (int z = 0; z < this.tableau.get_Cellule(x, y).mrEnregistrement.Taille(); z++)
                     {
-                        // Taille is re-read each iteration, and the cell is fetched again at every
-                        // step.
-                        for (int z = 0; z < this.tableau.get_Cellule(x, y).mrEnregistrement.Taille(); z = unchecked(z + 1))
-                        {
-                            yield return this.tableau.get_Cellule(x, y).mrEnregistrement.get_Valeur(z);
-                        }
-                    }
-                    else
-                    {
-                        yield return string.Empty;
+                        yield return this.tableau.get_Cellule(x, y).mrEnregistrement.get_Valeur(z);
                     }
                 }
                 else
                 {
                     yield return string.Empty;
                 }
+            }
+            else
+            {
+                yield return string.Empty;
             }
         }
     }
