@@ -126,7 +126,7 @@ internal static class ReportRenderer
     }
 
     /// <summary>
-    /// Every control ID here is derived from the report title. The title must therefore be a valid
+    /// Every control ID here is derived from the report name. The name must therefore be a valid
     /// control ID and unique within the naming container, or the IDs and the trigger ControlIDs
     /// collide.
     /// </summary>
@@ -138,17 +138,17 @@ internal static class ReportRenderer
             var warningLabel = new Label { CssClass = StringTable.GetString(503611906), ToolTip = Traduction.rs_TooltipConditionNonAJour };
             toolbar.Controls.Add(warningLabel);
         }
-        // Refresh is shown only for sortable reports without totals. Its ID is the bare title, so
-        // no other control in the container may use the title as its ID.
-        if (!hideRefresh && report.GetAllowSorting() && !report.GetShowTotals())
+        // Refresh is shown only for sortable reports without dynamic pagination. Its ID is the bare
+        // name, so no other control in the container may use the name as its ID.
+        if (!hideRefresh && report.GetAllowSorting() && !report.GetDynamiquePagination())
         {
             var refreshButton = new LinkButton
             {
-                ID = report.GetTitle(),
+                ID = report.GetNom(),
                 ToolTip = Traduction.rs_Actualiser
             };
             refreshButton.Click += refreshHandler;
-            refreshButton.CommandName = report.GetTitle();
+            refreshButton.CommandName = report.GetNom();
             var refreshIcon = new Label { CssClass = StringTable.GetString(503612141) };
             refreshButton.Controls.Add(refreshIcon);
             toolbar.Controls.Add(refreshButton);
@@ -157,11 +157,11 @@ internal static class ReportRenderer
         // index or when one is explicitly requested.
         if (index == -1 | useShortId)
         {
-            toolbar.ID = report.GetTitle() + StringTable.GetString(503612149);
+            toolbar.ID = report.GetNom() + StringTable.GetString(503612149);
         }
         else
         {
-            toolbar.ID = StringTable.GetString(503612097) + index + StringTable.GetString(503624852) + report.GetTitle() + StringTable.GetString(503612149);
+            toolbar.ID = StringTable.GetString(503612097) + index + StringTable.GetString(503624852) + report.GetNom() + StringTable.GetString(503612149);
         }
         // The single Excel button appears only when ceg() is false. The menu of format entries
         // appears only when it is true. The settings entry is always present once the report is
@@ -172,11 +172,11 @@ internal static class ReportRenderer
             {
                 var excelButton = new LinkButton
                 {
-                    ID = report.GetTitle() + StringTable.GetString(503612114),
+                    ID = report.GetNom() + StringTable.GetString(503612114),
                     ToolTip = Traduction.rs_ExporterExcel
                 };
                 excelButton.Click += excelHandler;
-                excelButton.CommandName = report.GetTitle();
+                excelButton.CommandName = report.GetNom();
                 var excelIcon = new Label { CssClass = StringTable.GetString(503612068) };
                 excelButton.Controls.Add(excelIcon);
                 toolbar.Controls.Add(excelButton);
@@ -201,17 +201,17 @@ internal static class ReportRenderer
             // attribute.
             exportMenu.Attributes.Add(StringTable.GetString(503611885), exportButton.ClientID);
             toolbar.Controls.Add(exportMenu);
-            var settingsLink = new LinkButton { ID = report.GetTitle() + StringTable.GetString(503611891), Text = Traduction.rs_ExporterParametrage };
+            var settingsLink = new LinkButton { ID = report.GetNom() + StringTable.GetString(503611891), Text = Traduction.rs_ExporterParametrage };
             var settingsButton = settingsLink;
             settingsButton.Click += exportSettingsHandler;
-            settingsButton.CommandName = report.GetTitle();
+            settingsButton.CommandName = report.GetNom();
             updatePanel.Triggers.Add(new PostBackTrigger { ControlID = settingsButton.ID });
             var settingsItem = new HtmlGenericControl(StringTable.GetString(503611843));
             settingsItem.Controls.Add(settingsButton);
             exportMenu.Controls.Add(settingsItem);
             if (report.ceg())
             {
-                var formatLink1 = new LinkButton { ID = report.GetTitle() + StringTable.GetString(503611868), Text = string.Format(Traduction.rs_ExporterEnX, StringTable.GetString(503611820)) };
+                var formatLink1 = new LinkButton { ID = report.GetNom() + StringTable.GetString(503611868), Text = string.Format(Traduction.rs_ExporterEnX, StringTable.GetString(503611820)) };
                 var formatButton1 = formatLink1;
                 formatButton1.Attributes.Add(StringTable.GetString(503624574), StringTable.GetString(503611814) + updatePanel.ClientID + StringTable.GetString(503611793));
 
@@ -220,7 +220,7 @@ internal static class ReportRenderer
                 formatItem1.Controls.Add(formatButton1);
                 exportMenu.Controls.Add(formatItem1);
 
-                var formatLink2 = new LinkButton { ID = report.GetTitle() + StringTable.GetString(503611519), Text = string.Format(Traduction.rs_ExporterEnX, StringTable.GetString(503611471)) };
+                var formatLink2 = new LinkButton { ID = report.GetNom() + StringTable.GetString(503611519), Text = string.Format(Traduction.rs_ExporterEnX, StringTable.GetString(503611471)) };
                 var formatButton2 = formatLink2;
                 formatButton2.Attributes.Add(StringTable.GetString(503624574), StringTable.GetString(503611814) + updatePanel.ClientID + StringTable.GetString(503611481));
                 updatePanel.Triggers.Add(new PostBackTrigger { ControlID = formatButton2.ID });
@@ -228,7 +228,7 @@ internal static class ReportRenderer
                 formatItem2.Controls.Add(formatButton2);
                 exportMenu.Controls.Add(formatItem2);
 
-                var formatLink3 = new LinkButton { ID = report.GetTitle() + StringTable.GetString(503611431), Text = string.Format(Traduction.rs_ExporterEnX, StringTable.GetString(503611447)) };
+                var formatLink3 = new LinkButton { ID = report.GetNom() + StringTable.GetString(503611431), Text = string.Format(Traduction.rs_ExporterEnX, StringTable.GetString(503611447)) };
                 var formatButton3 = formatLink3;
                 formatButton3.Attributes.Add(StringTable.GetString(503624574), StringTable.GetString(503611814) + updatePanel.ClientID + StringTable.GetString(503611393));
                 updatePanel.Triggers.Add(new PostBackTrigger { ControlID = formatButton3.ID });
@@ -239,7 +239,7 @@ internal static class ReportRenderer
                 // This format is offered only when no break field matches cey().
                 if (!report.ChampRuptures.Any(a => a.cey()))
                 {
-                    var formatLink4 = new LinkButton { ID = report.GetTitle() + StringTable.GetString(503611631), Text = string.Format(Traduction.rs_ExporterEnX, StringTable.GetString(503611647)) };
+                    var formatLink4 = new LinkButton { ID = report.GetNom() + StringTable.GetString(503611631), Text = string.Format(Traduction.rs_ExporterEnX, StringTable.GetString(503611647)) };
                     var formatButton4 = formatLink4;
                     formatButton4.Attributes.Add(StringTable.GetString(503624574), StringTable.GetString(503611814) + updatePanel.ClientID + StringTable.GetString(503611593));
                     updatePanel.Triggers.Add(new PostBackTrigger { ControlID = formatButton4.ID });
@@ -247,7 +247,7 @@ internal static class ReportRenderer
                     formatItem4.Controls.Add(formatButton4);
                     exportMenu.Controls.Add(formatItem4);
                 }
-                var formatLink5 = new LinkButton { ID = report.GetTitle() + StringTable.GetString(503611607), Text = string.Format(Traduction.rs_ExporterEnX, StringTable.GetString(503611559)) };
+                var formatLink5 = new LinkButton { ID = report.GetNom() + StringTable.GetString(503611607), Text = string.Format(Traduction.rs_ExporterEnX, StringTable.GetString(503611559)) };
                 var formatButton5 = formatLink5;
                 formatButton5.Attributes.Add(StringTable.GetString(503624574), StringTable.GetString(503611814) + updatePanel.ClientID + StringTable.GetString(503611569));
                 updatePanel.Triggers.Add(new PostBackTrigger { ControlID = formatButton5.ID });
@@ -368,7 +368,7 @@ internal static class ReportRenderer
     private static Table BuildTable(HttpContext context, MyTableau source, MyReport_ report, bool markEmptyCells)
     {
         var result = new Table();
-        var reportTitle = report.GetTitle();
+        var reportTitle = report.GetNom();
 
         var alertTable = report.CreateAlertVariant(source);
         if (alertTable != null)
@@ -408,9 +408,9 @@ internal static class ReportRenderer
                             }
                         }
                         // The separator goes in front only when an alert class was set, so the
-                        // class list never starts with it. The format class comes before the title
+                        // class list never starts with it. The format class comes before the name
                         // class.
-                        cell.CssClass += (string.IsNullOrEmpty(cell.CssClass) ? string.Empty : StringTable.GetString(503625778)) + Center.Style.NomClasseCSS(report.NomFormat, alertTable.GetDispositionCellule(i, j)) + StringTable.GetString(503625778) + Center.Style.NomClasseCSS(report.GetTitle(), alertTable.GetDispositionCellule(i, j));
+                        cell.CssClass += (string.IsNullOrEmpty(cell.CssClass) ? string.Empty : StringTable.GetString(503625778)) + Center.Style.NomClasseCSS(report.NomFormat, alertTable.GetDispositionCellule(i, j)) + StringTable.GetString(503625778) + Center.Style.NomClasseCSS(report.GetNom(), alertTable.GetDispositionCellule(i, j));
 
                         var value = alertTable.GetValeurCellule(i, j);
                         if (!string.IsNullOrEmpty(value))
@@ -739,7 +739,7 @@ internal static class ReportRenderer
         return data;
     }
     /// <summary>
-    /// Uses the same separator that BuildToolbar places between the index and the title.
+    /// Uses the same separator that BuildToolbar places between the index and the name.
     /// </summary>
     private static string MakeId(string prefix, int index)
     {

@@ -19,8 +19,7 @@ namespace Center
 
         private static HttpServerUtility GetHttpServerUtility()
         {
-            var httpServerUtility = HttpContext.Current.Server;
-            return httpServerUtility;
+            return HttpContext.Current.Server;
         }
 
         private static string GetCheminDepot()
@@ -97,11 +96,11 @@ namespace Center
 
             foreach(var dossier in listeDossier)
             {
-                int index = Directory.GetDirectories(dossier).Length;
-                if (index > 0)
+                int nombreSousDossiers = Directory.GetDirectories(dossier).Length;
+                if (nombreSousDossiers > 0)
                 {
                     string nomDossier = cheminDossiers + Path.GetFileName(dossier);
-                    DossierParent dp = new DossierParent(nomDossier, index);
+                    DossierParent dp = new DossierParent(nomDossier, nombreSousDossiers);
                     // The trailing backslash is needed because GetDiffusions adds each child
                     // folder's name directly after chemin.
                     foreach (var dpp in GetDiffusions(recherche, nomDossier + "\\"))
@@ -156,11 +155,11 @@ namespace Center
             {
                 if(!CollectionHelper.HasElements(Directory.GetDirectories(v)))
                 {
-                    int index = Directory.GetFiles(v).Length;
+                    int nombreFichiers = Directory.GetFiles(v).Length;
 
-                    if (index > 0)
+                    if (nombreFichiers > 0)
                     {
-                        listeDossiers.Add(new DossierDiffusion(cheminDossiers + Path.GetFileName(v), index));
+                        listeDossiers.Add(new DossierDiffusion(cheminDossiers + Path.GetFileName(v), nombreFichiers));
                     }
                 }
             }
@@ -314,14 +313,14 @@ namespace Center
             // Scanned and other files are excluded, so folders are counted on workbooks only.
             var listeClasseur = MyProjet.GetFromSession(HttpContext.Current).GetPublishableClasseurs(false).Where(d => !(d.EstFichierScanne||d.EstFichierAutre) && IsDocumentVerifieRecherche(d.Libelle, recherche));
 
-            var ldiren = new List<DossierReporting>();
+            var dossiers = new List<DossierReporting>();
             foreach (var nom in listeClasseur.Select(d => d.Dossier).Distinct())
             {
                 // Workbooks with no folder name are counted under no folder.
                 if(!string.IsNullOrEmpty(nom))
-                    ldiren.Add(new DossierReporting(nom, listeClasseur.Count(d => d.Dossier == nom)));
+                    dossiers.Add(new DossierReporting(nom, listeClasseur.Count(d => d.Dossier == nom)));
             }
-            return ldiren;
+            return dossiers;
         }
 
         #endregion
@@ -333,11 +332,11 @@ namespace Center
         /// </summary>
         private string GetChemin(string chemin)
         {
-            var str = HttpContext.Current.Request.ApplicationPath + chemin.Replace('\\', '/');
-            str = str.Substring(1, str.Length - 1);
-            if (str.First() != '/')
-                return '/' + str;
-            return str;
+            var lien = HttpContext.Current.Request.ApplicationPath + chemin.Replace('\\', '/');
+            lien = lien.Substring(1, lien.Length - 1);
+            if (lien.First() != '/')
+                return '/' + lien;
+            return lien;
         }
 
     }

@@ -47,30 +47,30 @@ namespace Center
 
             // Only native grids and ETAT reports get per-field classes; every other kind gets the
             // layout styles alone.
-            switch (report.GetReportKind())
+            switch (report.GetReportType())
             {
                 case mrConstante.TReportType.GRILLE_NATIVE:
                     foreach (ListItem i_champ in report.GetRows().Where(c => c.IsChampInColonne()))
                     {
                         if (i_champ.IsChampInColonne())
                         {
-                            // Field classes are named "<report title>_<field id>", with no alert
+                            // Field classes are named "<report name>_<field id>", with no alert
                             // suffix.
-                            stylescontainer.CustomStyles.Add(GetInputCSSStyles(i_champ.GetReportStyle(), Style.NomClasseCSS(report.GetTitle(), i_champ.IdChampRapport), false));
+                            stylescontainer.CustomStyles.Add(GetInputCSSStyles(i_champ.GetReportStyle(), Style.NomClasseCSS(report.GetNom(), i_champ.IdChampRapport), false));
                         }
                     }
                     foreach (ListItem i_champ in report.GetColumns().Where(c => c.IsChampInColonne()))
                     {
                         if (i_champ.IsChampInColonne())
                         {
-                            stylescontainer.CustomStyles.Add(GetInputCSSStyles(i_champ.GetReportStyle(), Style.NomClasseCSS(report.GetTitle(), i_champ.IdChampRapport), false));
+                            stylescontainer.CustomStyles.Add(GetInputCSSStyles(i_champ.GetReportStyle(), Style.NomClasseCSS(report.GetNom(), i_champ.IdChampRapport), false));
                         }
                     }
                     foreach (ListItem i_champ in report.GetSubtotals().Where(c => c.IsChampInColonne()))
                     {
                         if (i_champ.IsChampInColonne())
                         {
-                            stylescontainer.CustomStyles.Add(GetInputCSSStyles(i_champ.GetReportStyle(), Style.NomClasseCSS(report.GetTitle(), i_champ.IdChampRapport), false));
+                            stylescontainer.CustomStyles.Add(GetInputCSSStyles(i_champ.GetReportStyle(), Style.NomClasseCSS(report.GetNom(), i_champ.IdChampRapport), false));
                         }
 
                         // Conditional fields get up to three more classes, suffixed _1, _2 and _3,
@@ -81,13 +81,13 @@ namespace Center
                             if (!i_champ.IsBordureDroiteAucune)
                             {
                                 if (i_champ.IsBordureHaute)
-                                    stylescontainer.CustomStyles.Add(GetInputCSSStyles(i_champ.Styles_OK, Style.NomClasseCSS(report.GetTitle(), i_champ.IdChampRapport, 1), true));
+                                    stylescontainer.CustomStyles.Add(GetInputCSSStyles(i_champ.Styles_OK, Style.NomClasseCSS(report.GetNom(), i_champ.IdChampRapport, 1), true));
 
                                 if (i_champ.IsBordureGauche)
-                                    stylescontainer.CustomStyles.Add(GetInputCSSStyles(i_champ.Styles_NOK, Style.NomClasseCSS(report.GetTitle(), i_champ.IdChampRapport, 2), true));
+                                    stylescontainer.CustomStyles.Add(GetInputCSSStyles(i_champ.Styles_NOK, Style.NomClasseCSS(report.GetNom(), i_champ.IdChampRapport, 2), true));
 
                                 if (i_champ.IsBordureBasse)
-                                    stylescontainer.CustomStyles.Add(GetInputCSSStyles(i_champ.Styles_NC, Style.NomClasseCSS(report.GetTitle(), i_champ.IdChampRapport, 3), true));
+                                    stylescontainer.CustomStyles.Add(GetInputCSSStyles(i_champ.Styles_NC, Style.NomClasseCSS(report.GetNom(), i_champ.IdChampRapport, 3), true));
                             }
                         }
                     }
@@ -98,7 +98,7 @@ namespace Center
                     {
                         if (i_champ.IsChampInColonne())
                         {
-                            stylescontainer.CustomStyles.Add(GetInputCSSStyles(i_champ.GetReportStyle(), Style.NomClasseCSS(report.GetTitle(), i_champ.IdChampRapport), false));
+                            stylescontainer.CustomStyles.Add(GetInputCSSStyles(i_champ.GetReportStyle(), Style.NomClasseCSS(report.GetNom(), i_champ.IdChampRapport), false));
                         }
 
                         if (i_champ.IsChampInConditionColonne())
@@ -106,13 +106,13 @@ namespace Center
                             if (!i_champ.IsBordureDroiteAucune)
                             {
                                 if (i_champ.IsBordureHaute)
-                                    stylescontainer.CustomStyles.Add(GetInputCSSStyles(i_champ.Styles_OK, Style.NomClasseCSS(report.GetTitle(), i_champ.IdChampRapport, 1), true));
+                                    stylescontainer.CustomStyles.Add(GetInputCSSStyles(i_champ.Styles_OK, Style.NomClasseCSS(report.GetNom(), i_champ.IdChampRapport, 1), true));
 
                                 if (i_champ.IsBordureGauche)
-                                    stylescontainer.CustomStyles.Add(GetInputCSSStyles(i_champ.Styles_NOK, Style.NomClasseCSS(report.GetTitle(), i_champ.IdChampRapport, 2), true));
+                                    stylescontainer.CustomStyles.Add(GetInputCSSStyles(i_champ.Styles_NOK, Style.NomClasseCSS(report.GetNom(), i_champ.IdChampRapport, 2), true));
 
                                 if (i_champ.IsBordureBasse)
-                                    stylescontainer.CustomStyles.Add(GetInputCSSStyles(i_champ.Styles_NC, Style.NomClasseCSS(report.GetTitle(), i_champ.IdChampRapport, 3), true));
+                                    stylescontainer.CustomStyles.Add(GetInputCSSStyles(i_champ.Styles_NC, Style.NomClasseCSS(report.GetNom(), i_champ.IdChampRapport, 3), true));
                             }
                         }
                     }
@@ -218,7 +218,7 @@ namespace Center
                 int index = (int)value;
                 if (index > 22) break;
                 Classes.GestionStyles.StyleFormat styleGroupeOrigine;
-                styleGroupeOrigine = GetInputCSSStyleFormat(report.GetFormat((mrFormatCellule.TDispositionCelluleType)value), report.GetTitle(), false);
+                styleGroupeOrigine = GetInputCSSStyleFormat(report.GetFormat((mrFormatCellule.TDispositionCelluleType)value), report.GetNom(), false);
                 // Single throws unless this group holds exactly one entry for NomFormat.
                 Classes.GestionStyles.StyleFormat styleGroupeExistant = stylescontainer.DispositionCelluleTypeStyles[index].InputStyles.Single(ip => ip.IdFormat == report.NomFormat);
 
@@ -250,7 +250,7 @@ namespace Center
                 // added, but without its border properties.
                 if (((mrFormatCellule.TDispositionCelluleType)value) == mrFormatCellule.TDispositionCelluleType.MetierCarteBordureCorrespondance && report.GetFormat(mrFormatCellule.TDispositionCelluleType.MetierCarteBordureCorrespondance).IsBordureActive.Value == false)
                 {
-                    Classes.GestionStyles.StyleFormat styleGroupeOrigine2 = GetInputCSSStyleFormat(report.GetFormat(mrFormatCellule.TDispositionCelluleType.MetierCarteValeur), report.GetTitle(), false); // Valeur
+                    Classes.GestionStyles.StyleFormat styleGroupeOrigine2 = GetInputCSSStyleFormat(report.GetFormat(mrFormatCellule.TDispositionCelluleType.MetierCarteValeur), report.GetNom(), false); // Valeur
                     foreach (Classes.GestionStyles.StyleCss itemCssOrigine in styleGroupeOrigine2.Styles)
                     {
                         Classes.GestionStyles.StyleCss itemCssExistant = styleGroupeExistant.Styles.FirstOrDefault(i => i.Nom == itemCssOrigine.Nom);

@@ -15,10 +15,10 @@ namespace Center.COM_WEB
         public static readonly EqualityComparerNom Defaut = new EqualityComparerNom();
 
         public bool Equals(MyReport_ x, MyReport_ y)
-        { return string.Equals(x.GetTitle(), y.GetTitle(), System.StringComparison.OrdinalIgnoreCase); }
+        { return string.Equals(x.GetNom(), y.GetNom(), System.StringComparison.OrdinalIgnoreCase); }
 
         public int GetHashCode(MyReport_ obj)
-        { return MyGlobal.FW.Helper.HashCodeHelper.GetHashCode(obj.GetTitle()); }
+        { return MyGlobal.FW.Helper.HashCodeHelper.GetHashCode(obj.GetNom()); }
     }
 
     public static class GenerateurXML
@@ -49,12 +49,12 @@ namespace Center.COM_WEB
                     XElement el_rpt = new XElement("Report");
                     el_sheet.Add(el_rpt);
                     el_rpt.Add(new XAttribute("Disposition", MyConvert.DeleteHtmlTag(report.GetDisplay())));
-                    el_rpt.Add(new XAttribute("Colonnes", report.GetColumnCount()));
-                    el_rpt.Add(new XAttribute("PosX", report.GetRowCount()));
-                    el_rpt.Add(new XAttribute("PosY", report.GetIsDetailReport()));
-                    el_rpt.Add(new XAttribute("IsVisibleTitre", report.GetShowTotals()));
-                    if (!report.GetShowBorders())
-                        el_rpt.Add(new XElement("TitreHorsReport", report.GetHeader()));
+                    el_rpt.Add(new XAttribute("Colonnes", report.GetNbEnregistrementMaximum()));
+                    el_rpt.Add(new XAttribute("PosX", report.GetSiPlusDeNEnregistrementParPage()));
+                    el_rpt.Add(new XAttribute("PosY", report.GetIsRenvoyerLesLibellesAChaqueSautDePage()));
+                    el_rpt.Add(new XAttribute("IsVisibleTitre", report.GetDynamiquePagination()));
+                    if (!report.GetExclusif())
+                        el_rpt.Add(new XElement("TitreHorsReport", report.GetModeGestionDesColonnes()));
                     if (!report.IsReportGraphique() && !report.IsDrillthrough() && report.GetDisplay() != DisplayMode.Titre)
                     {
                         var tabs = dic_tab[report];

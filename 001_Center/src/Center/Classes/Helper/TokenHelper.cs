@@ -15,8 +15,7 @@ namespace Center.Classes.Helper
         /// <returns>Un token crypté.</returns>
         public static string CrypterToken(Token token)
         {
-            string result = "";
-            result = MyDES.Crypter(DateTime.Now + "?" + token.Projet + "?" + token.User);
+            string result = MyDES.Crypter(DateTime.Now + "?" + token.Projet + "?" + token.User);
             result = result.Replace('/', '_');
             result = result.Replace('+', '-');
             result = result.Replace('=', '|');
@@ -33,12 +32,11 @@ namespace Center.Classes.Helper
             token = token.Replace('_', '/');
             token = token.Replace('-', '+');
             token = token.Replace('|', '=');
-            string str = MyGlobal.FW.Cryptage.MyDES.DeCrypter(token);
-            string[] strArray = str.Split(new char[] { '?' }, 3);
+            string[] parties = MyDES.DeCrypter(token).Split(new char[] { '?' }, 3);
             // The date was written in the current culture by CrypterToken.
-            if (DateTime.Now - DateTime.Parse(strArray[0]) > DureeValidite)
+            if (DateTime.Now - DateTime.Parse(parties[0]) > DureeValidite)
                 throw new ArgumentException("Token expiré.", nameof(token));
-            return new Token(strArray[1], strArray[2]);
+            return new Token(parties[1], parties[2]);
         }
     }
 }

@@ -295,33 +295,33 @@ namespace Center.Classes.MyReportDotNet
             return r;
         }
 
-        internal string GetTitle() => this.nom;
+        internal string GetNom() => this.nom;
 
         internal string GetDescription() => this.masterId;
 
-        internal TReportType GetReportKind() => this.reportType;
+        internal TReportType GetReportType() => this.reportType;
 
         internal DisplayMode GetDisplay() => this.champAxe;
 
-        internal bool GetShowHeader() => this.afficherTitre;
+        internal bool GetAfficherTitre() => this.afficherTitre;
 
-        internal int GetColumnCount() => this.nbEnregistrementMaximum;
+        internal int GetNbEnregistrementMaximum() => this.nbEnregistrementMaximum;
 
-        internal int GetRowCount() => this.siPlusDeNEnregistrementParPage;
+        internal int GetSiPlusDeNEnregistrementParPage() => this.siPlusDeNEnregistrementParPage;
 
-        internal bool GetIsDetailReport() => this.isRenvoyerLesLibellesAChaqueSautDePage;
+        internal bool GetIsRenvoyerLesLibellesAChaqueSautDePage() => this.isRenvoyerLesLibellesAChaqueSautDePage;
 
-        internal bool GetShowTotals() => this.dynamiquePagination;
+        internal bool GetDynamiquePagination() => this.dynamiquePagination;
 
         internal bool GetShowSubtotals() => this.nePasAfficherLesDetails;
 
-        internal string GetFooter() => this.titre;
+        internal string GetTitre() => this.titre;
 
         internal IEnumerable<string> GetGroupKeys() => this.listeProprieteFiltreExclu;
 
-        internal bool GetShowBorders() => this.exclusif;
+        internal bool GetExclusif() => this.exclusif;
 
-        internal string GetHeader() => this.modeGestionDesColonnes;
+        internal string GetModeGestionDesColonnes() => this.modeGestionDesColonnes;
 
         internal int GetMarginLeft() => this.nombreColonneDatour;
 
@@ -341,7 +341,7 @@ namespace Center.Classes.MyReportDotNet
 
         internal int GetPaddingSize() => this.nombreColonneGaucheTableauDetail;
 
-        internal bool GetWrapText() => this.isVisible;
+        internal bool GetIsVisible() => this.isVisible;
 
         internal bool GetIsBold() => this.isDebut;
 
@@ -582,7 +582,7 @@ namespace Center.Classes.MyReportDotNet
 
         /// <summary>
         /// True only when this report is a detail report and the target reports a detail flag
-        /// through GetIsDetailReport. Both must share the same model, and this report's page name
+        /// through GetIsRenvoyerLesLibellesAChaqueSautDePage. Both must share the same model, and this report's page name
         /// must appear in the target's detail sheet list. A null target, or a report not placed on
         /// any page, gives false.
         /// </summary>
@@ -597,7 +597,7 @@ namespace Center.Classes.MyReportDotNet
             {
                 vr = false;
             }
-            else if (!mrReport_cible.GetIsDetailReport())
+            else if (!mrReport_cible.GetIsRenvoyerLesLibellesAChaqueSautDePage())
             {
                 vr = false;
             }
@@ -705,7 +705,7 @@ namespace Center.Classes.MyReportDotNet
                     // Cell positions are reassigned only for crosstabs where at least one subtotal
                     // item keeps its row or column when it is empty. Every other report keeps the
                     // positions the engine gave it.
-                    if (GetReportKind() == TReportType.rtCrosstab
+                    if (GetReportType() == TReportType.rtCrosstab
                         && GetSubtotals().Any(x => !x.MasquerLaColonneLigneSiVide))
                     {
                         // The index lists are copied into plain lists before any positions change,
@@ -1001,7 +1001,7 @@ namespace Center.Classes.MyReportDotNet
 
         internal string BuildPageUrl(MyPage myPage)
         {
-            string result = StringTable.aqn(503616203) + myPage.GetPageTitle() + StringTable.aqn(503624852) + this.GetTitle();
+            string result = StringTable.aqn(503616203) + myPage.GetPageTitle() + StringTable.aqn(503624852) + this.GetNom();
             return result;
         }
 
