@@ -18,7 +18,7 @@ using MyGlobal.FW.Helper;
 internal static class RemoteReportService
 {
     #region Methodes
-    internal static String ResolveProjectId(String guid, String projectName, out Boolean hasError, out String errorMessage)
+    internal static String CreateGuidLogin(String guidCenter, String login, out Boolean hasError, out String errorMessage)
     {
         ComWebDatabase website = ConnectionFactory.Open(HttpContext.Current.Server.MapPath(StringTable.aqn(503619992)) + StringTable.aqn(503626720));
         if (!website.CanConnect(out errorMessage))
@@ -27,13 +27,13 @@ internal static class RemoteReportService
             return String.Empty;
         }
 
-        if (!website.CheckGuid(guid, out errorMessage))
+        if (!website.CheckGuid(guidCenter, out errorMessage))
         {
             hasError = true;
             return String.Empty;
         }
 
-        return website.GetOrCreateGuid(projectName, out hasError, out errorMessage);
+        return website.GetOrCreateGuid(login, out hasError, out errorMessage);
     }
 
     internal static String LoginWithGuid(String guid, String projectName)

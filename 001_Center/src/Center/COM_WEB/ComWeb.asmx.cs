@@ -16,7 +16,7 @@ namespace Center.COM_WEB
         [WebMethod]
         public string CreateGUIDLogin(string guidCenter, string login, out bool isErreur, out string message)
         {
-            return RemoteReportService.ResolveProjectId(guidCenter, login, out isErreur, out message);
+            return RemoteReportService.CreateGuidLogin(guidCenter, login, out isErreur, out message);
         }
 
         [WebMethod]

@@ -34,7 +34,7 @@ namespace Center.Controllers
         [HttpGet, Route("createguidlogin/{guidcenter}/{login}")]
 		public Result CreateGUIDLogin(string guidCenter, string login)
         {
-            string sGUID = RemoteReportService.ResolveProjectId(guidCenter, login, out bool _bIsError, out string _sError);
+            string sGUID = RemoteReportService.CreateGuidLogin(guidCenter, login, out bool _bIsError, out string _sError);
             Result _cResult = new Result(sGUID, _bIsError, _sError);
             return _cResult;
         }

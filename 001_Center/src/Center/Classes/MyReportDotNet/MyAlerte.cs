@@ -103,8 +103,7 @@ namespace Center.Classes.MyReportDotNet
         {
             get
             {
-                IAlerteClassique alerte = new MyAlerteClassique(mr.Alerte1);
-                return alerte;
+                return new MyAlerteClassique(mr.Alerte1);
             }
         }
 
@@ -118,8 +117,7 @@ namespace Center.Classes.MyReportDotNet
         {
             get
             {
-                IAlerteClassique alerte = new MyAlerteClassique(mr.Alerte2);
-                return alerte;
+                return new MyAlerteClassique(mr.Alerte2);
             }
         }
 
@@ -133,8 +131,7 @@ namespace Center.Classes.MyReportDotNet
         {
             get
             {
-                IAlerteClassique alerte = new MyAlerteClassique(mr.Alerte3);
-                return alerte;
+                return new MyAlerteClassique(mr.Alerte3);
             }
         }
 

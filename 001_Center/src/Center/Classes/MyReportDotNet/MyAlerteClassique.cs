@@ -32,8 +32,7 @@ namespace Center.Classes.MyReportDotNet
         {
             get
             {
-                var valeur1 = this.alerte.Valeur1;
-                return valeur1;
+                return this.alerte.Valeur1;
             }
         }
 
@@ -45,8 +44,7 @@ namespace Center.Classes.MyReportDotNet
         {
             get
             {
-                var valeur2 = this.alerte.Valeur2;
-                return valeur2;
+                return this.alerte.Valeur2;
             }
         }
 
@@ -58,8 +56,7 @@ namespace Center.Classes.MyReportDotNet
         {
             get
             {
-                TOperateurAlerte s = this.alerte.Operateur;
-                switch (s)
+                switch (this.alerte.Operateur)
                 {
                     case TOperateurAlerte.Entre:
                         return EnumOperateurTableur.Entre;
@@ -91,8 +88,7 @@ namespace Center.Classes.MyReportDotNet
         {
             get
             {
-                IFormat interface1 = new MyFormat(this.alerte.Format);
-                return interface1;
+                return new MyFormat(this.alerte.Format);
             }
         }
 
@@ -104,8 +100,7 @@ namespace Center.Classes.MyReportDotNet
         {
             get
             {
-                var active = this.alerte.IsActif;
-                return active;
+                return this.alerte.IsActif;
             }
         }
 
