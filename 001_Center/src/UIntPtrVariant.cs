@@ -3,18 +3,18 @@
 /// AssignFrom.
 /// </summary>
 internal sealed class UIntPtrVariant : VariantBase {
-    private nuint amr;
+    private nuint storedValue;
     public UIntPtrVariant() : base(15) {
     }
     public nuint GetValue() {
-        return amr;
+        return storedValue;
     }
     public void SetValue(nuint value) {
-        amr = value;
+        storedValue = value;
     }
     public override VariantBase Clone() {
         UIntPtrVariant result = new UIntPtrVariant();
-        result.SetValue(amr);
+        result.SetValue(storedValue);
         result.SetTag(GetTag());
         return result;
     }

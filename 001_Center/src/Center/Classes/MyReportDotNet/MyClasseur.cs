@@ -102,8 +102,8 @@ namespace Center.Classes.MyReportDotNet
 			// be rendered as markup. Bare "\n" breaks are left as they are.
 			descriptionHtml = e.DescriptionList.get_Values(e.GetIdLangue()).Replace(Environment.NewLine, "<br />");
 			// Embedded mode holds only when both conditions are met: the project allows it and the
-			// current user name equals "EMBEDDED", compared case-insensitively.
-			isEmbeddedMode = x.IsPostCenterAllowed() && string.Equals(x.GetUserName(), "EMBEDDED", StringComparison.OrdinalIgnoreCase);
+			// current user name is the guest account (Constantes.s_GuestName), compared case-insensitively.
+			isEmbeddedMode = x.IsPostCenterAllowed() && string.Equals(x.GetUserName(), MyGlobal.Constantes.s_GuestName, StringComparison.OrdinalIgnoreCase);
 			loadError = e.ErreurChargement;
 			isPublicationStarted = e.IsDebutPublication;
 			// The date is converted with the culture of the thread that builds the object, so the

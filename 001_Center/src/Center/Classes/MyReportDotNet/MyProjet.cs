@@ -52,7 +52,7 @@ namespace Center.Classes.MyReportDotNet
             mrEditeur.Units.mrEditeur.InitialiserQuelEditeur(MyGlobal.MyEditeur.Editeur.Nom);
             mrProjet.Units.mrProjet.QuelProduit = mrConstante.TProduitType.pMyReportCenter;
             mrCommun.Units.mrCommun.mrCommun_CheminJournal =
-                HttpContext.Current.Server.MapPath("~/App_Data") + "\\" + "JournalCenter.txt";
+                HttpContext.Current.Server.MapPath(Constantes.s_BasePath) + "\\" + "JournalCenter.txt";
 
             TmrProjetWeb lProjet = new TmrProjetWeb(null, lLogin, null, string.Empty, aserveur)
             {
