@@ -8,7 +8,7 @@ using Center.Classes.MyReportDotNet;
 /// </summary>
 internal static partial class Iterators
 {
-    public static IEnumerable<int> TmrList1ToListTaille(mrTaille.TmrTailleList aTableau)
+    public static IEnumerable<int> TmrListToListTaille(mrTaille.TmrTailleList aTableau)
     {
         // Count is read on every pass, so items added or removed during enumeration change how
         // many are yielded.
@@ -41,7 +41,7 @@ internal static partial class Iterators
         }
     }
 
-    public static IEnumerable<TableItem> TmrList1ToListTableItem(mrChampReport.TmrChampReportList aTableau)
+    public static IEnumerable<TableItem> TmrListToListTableItem(mrChampReport.TmrChampReportList aTableau)
     {
         for (int i = 0; i < aTableau.Count; i++)
         {
@@ -57,7 +57,7 @@ internal static partial class Iterators
         }
     }
 
-    public static IEnumerable<string> TmrList1ToListHtml(mrCouleur.TmrCouleurList aTableau)
+    public static IEnumerable<string> TmrListToListHtml(mrCouleur.TmrCouleurList aTableau)
     {
         for (int i = 0; i < aTableau.Count; i++)
         {
@@ -65,7 +65,7 @@ internal static partial class Iterators
         }
     }
 
-    public static IEnumerable<MyClasseur> TmrList1ToListMyClasseur(mrReporting.TmrReportingList aTableau, MyProjet project)
+    public static IEnumerable<MyClasseur> TmrListToListMyClasseur(mrReporting.TmrReportingList aTableau, MyProjet project)
     {
         for (int i = 0; i < aTableau.Count; i++)
         {
@@ -73,7 +73,7 @@ internal static partial class Iterators
         }
     }
 
-    public static IEnumerable<string> TmrList1ToListString(Borland.Vcl.TStrings aTableau)
+    public static IEnumerable<string> TmrListToListString(Borland.Vcl.TStrings aTableau)
     {
         // Yields the strings in the order the TStrings enumerator gives them.
         foreach (string texte in aTableau)
@@ -92,7 +92,7 @@ internal static partial class Iterators
         }
     }
 
-    public static IEnumerable<MyPage> TmrList1ToListMyPage(mrPage.TmrPageList aTableau)
+    public static IEnumerable<MyPage> TmrListToListMyPage(mrPage.TmrPageList aTableau)
     {
         for (int i = 0; i < aTableau.Count; i++)
         {
@@ -101,7 +101,7 @@ internal static partial class Iterators
         }
     }
 
-    public static IEnumerable<MyReport_> TmrList1ToListMyReport(mrReport.TmrReportList aTableau)
+    public static IEnumerable<MyReport_> TmrListToListMyReport(mrReport.TmrReportList aTableau)
     {
         for (int i = 0; i < aTableau.Count; i++)
         {

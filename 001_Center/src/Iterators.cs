@@ -6,28 +6,28 @@ internal static partial class Iterators {
     /// This is the only overload that also carries the owning project into its iterator.
     /// </summary>
     internal static System.Collections.Generic.IEnumerable<Center.Classes.MyReportDotNet.MyClasseur> AsEnumerable(this mrReporting.TmrReportingList source, Center.Classes.MyReportDotNet.MyProjet myProjet) {
-        return TmrList1ToListMyClasseur(source, myProjet);
+        return TmrListToListMyClasseur(source, myProjet);
     }
     internal static System.Collections.Generic.IEnumerable<Center.Classes.MyReportDotNet.MyPage> AsEnumerable(this mrPage.TmrPageList source) {
-        return TmrList1ToListMyPage(source);
+        return TmrListToListMyPage(source);
     }
     internal static System.Collections.Generic.IEnumerable<Center.Classes.MyReportDotNet.MyReport_> AsEnumerable(this mrReport.TmrReportList source) {
-        return TmrList1ToListMyReport(source);
+        return TmrListToListMyReport(source);
     }
     internal static System.Collections.Generic.IEnumerable<Center.Classes.MyReportDotNet.MyTableau> AsEnumerable(this mrMoteurDimension.TmrTableauSimple[] source) {
         return TableauToList(source);
     }
     internal static System.Collections.Generic.IEnumerable<TableItem> AsEnumerable(this mrChampReport.TmrChampReportList source) {
-        return TmrList1ToListTableItem(source);
+        return TmrListToListTableItem(source);
     }
     internal static System.Collections.Generic.IEnumerable<string> AsEnumerable(this mrCouleur.TmrCouleurList source) {
-        return TmrList1ToListHtml(source);
+        return TmrListToListHtml(source);
     }
     internal static System.Collections.Generic.IEnumerable<Center.Classes.MyReportDotNet.MyFusion> AsEnumerable(this mrFusion.TmrFusionList source) {
         return TListToListMyFusion(source);
     }
     internal static System.Collections.Generic.IEnumerable<int> AsEnumerable(this mrTaille.TmrTailleList source) {
-        return TmrList1ToListTaille(source);
+        return TmrListToListTaille(source);
     }
     internal static System.Collections.Generic.IEnumerable<Center.Classes.MyReportDotNet.MyEnregistrement> AsEnumerable(this mrMoteurDimension.TmrEnregistrementList source) {
         return TableauToList(source);
@@ -36,7 +36,7 @@ internal static partial class Iterators {
         return TListToListIndex(source);
     }
     internal static System.Collections.Generic.IEnumerable<string> AsEnumerable(this Borland.Vcl.TStringList source) {
-        return TmrList1ToListString(source);
+        return TmrListToListString(source);
     }
     /// <summary>
     /// The &amp;&amp; operator evaluates IsChecked first, so unchecked fields are never cast. A
