@@ -4,8 +4,10 @@ using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Web;
+using Center.Classes.Helper;
 using MyGlobal.FW.Cryptage;
 using Xunit;
 
@@ -45,10 +47,10 @@ namespace Center.Tests
             return adresse.Substring((Retour + "?token=").Length);
         }
 
-        /// <summary>A token as TokenHelper writes it in the site's culture (fr-FR), an hour old unless dated, that the site has not cached.</summary>
+        /// <summary>A token as TokenHelper writes it (date in the invariant culture), an hour old unless dated, that the site has not cached.</summary>
         private static string JetonNonCache(string utilisateur, DateTime? date = null)
         {
-            return MyDES.Crypter((date ?? DateTime.Now.AddHours(-1)).ToString(CultureInfo.GetCultureInfo("fr-FR")) + "?Demo?" + utilisateur).Replace('/', '_').Replace('+', '-').Replace('=', '|');
+            return MyDES.Crypter((date ?? DateTime.Now.AddHours(-1)).ToString(CultureInfo.InvariantCulture) + "?Demo?" + utilisateur).Replace('/', '_').Replace('+', '-').Replace('=', '|');
         }
 
         private async Task<dynamic> Get(string url)
@@ -110,6 +112,21 @@ namespace Center.Tests
             var nouveau = await Get("api/1.0/rest/isconnected/" + JetonNonCache("alice"));
             Assert.Equal("SuccessfulWithNewToken", nouveau["Result"]);
             Assert.Equal("Successful", (await Get("api/1.0/rest/isconnected/" + nouveau["Token"]))["Result"]);
+
+            // A token written while the session's language was English, then deconnected, is read under the site's fr-FR.
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.GetCultureInfo("en-US");
+            string anglais;
+            try
+            {
+                anglais = TokenHelper.CrypterToken(new Token("Demo", "alice"));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.Equal(HttpStatusCode.NoContent, (await _site.Client.GetAsync("api/1.0/rest/deconnect/" + anglais)).StatusCode);
+            Assert.Equal("SuccessfulWithNewToken", (await Get("api/1.0/rest/isconnected/" + anglais))["Result"]);
 
             Assert.Equal("InvalidToken", (await Get("api/1.0/rest/isconnected/" + JetonNonCache("groupe")))["Result"]);
             Assert.Equal("InvalidToken", (await Get("api/1.0/rest/isconnected/" + JetonNonCache("personne")))["Result"]);

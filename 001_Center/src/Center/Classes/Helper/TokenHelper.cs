@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using MyGlobal.FW.Cryptage;
 
 namespace Center.Classes.Helper
@@ -15,7 +16,7 @@ namespace Center.Classes.Helper
         /// <returns>Un token crypté.</returns>
         public static string CrypterToken(Token token)
         {
-            string result = MyDES.Crypter(DateTime.Now + "?" + token.Projet + "?" + token.User);
+            string result = MyDES.Crypter(DateTime.Now.ToString(CultureInfo.InvariantCulture) + "?" + token.Projet + "?" + token.User);
             result = result.Replace('/', '_');
             result = result.Replace('+', '-');
             result = result.Replace('=', '|');
@@ -33,8 +34,8 @@ namespace Center.Classes.Helper
             token = token.Replace('-', '+');
             token = token.Replace('|', '=');
             string[] parties = MyDES.DeCrypter(token).Split(new char[] { '?' }, 3);
-            // The date was written in the current culture by CrypterToken.
-            if (DateTime.Now - DateTime.Parse(parties[0]) > DureeValidite)
+            // The date was written in the invariant culture by CrypterToken, whatever the session's language.
+            if (DateTime.Now - DateTime.Parse(parties[0], CultureInfo.InvariantCulture) > DureeValidite)
                 throw new ArgumentException("Token expiré.", nameof(token));
             return new Token(parties[1], parties[2]);
         }
